@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;

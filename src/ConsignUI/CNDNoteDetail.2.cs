@@ -6,12 +6,9 @@ using Common;
 using WinUI;
 using WinUI.Admin_Controls;
 using Infragistics.Win.UltraWinGrid;
-using Consign.UI;
 using SmUtils;
 using System.Collections.Generic;
-using Consign.Report;
 using System.Data;
-using ConsignUI.CNInformation;
 using Consign;
 using BusinessRules;
 

@@ -215,7 +215,7 @@ namespace ConsignUI
 
             cols["UnitId"].EditorControl = cmbGridUnitId;
             cols["UnitId"].Header.Caption = "Unit";
-            cols["UnitId"].Style = ColumnStyle.DropDownList;
+            cols["UnitId"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             cols["UnitId"].Width = 50;
             cols["UnitId"].SortIndicator = SortIndicator.Ascending;
             cols["UnitId"].CellActivation = Activation.ActivateOnly;
@@ -232,7 +232,7 @@ namespace ConsignUI
 
             cols["TUnitId"].EditorControl = cmbGridTUnitId;
             cols["TUnitId"].Header.Caption = "T.Unit";
-            cols["TUnitId"].Style = ColumnStyle.DropDownList;
+            cols["TUnitId"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             cols["TUnitId"].Width = 50;
             cols["TUnitId"].SortIndicator = SortIndicator.Ascending;
             cols["TUnitId"].CellActivation = Activation.ActivateOnly;

@@ -4,14 +4,12 @@ using System.Windows.Forms;
 using Consign;
 using Consign.Model;
 using WinUI;
-using Inventory.Model;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinCalcManager;
 using Inventory;
 using Consign.DAL;
 using Common;
-using DevExpress.XtraReports.UI;
 using WindowsControlLibraryInfragistic;
 
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using WinUI.Forms;
 using WinUI.Base_Forms;
 using Common;
 using SmUtils;

@@ -5,7 +5,6 @@ using WinUI;
 using WinUI.Base_Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTabControl;
 using Consign.DS;
 using Inventory.DS;
 

@@ -8,8 +8,6 @@ using WinUI.Base_Forms;
 using BusinessRules;
 using Common;
 using WinUI;
-using WinUI.Forms;
-using WinUI.Controls;
 using Consign;
 using Consign.DS;
 

@@ -4,26 +4,15 @@ using System.Windows.Forms;
 
 using WinUI.Base_Forms;
 using WinUI.Admin_Controls;
-using WinUI.Admin_Forms;
 
-using Consign.Screen.BillGenerator;
 using Consign.Model;
-using Consign.Service.SyncRecords;
 
-using Inventory.Model;
-using Admin.Model;
 
 using WindowsControlLibraryInfragistic;
 
-using BusinessRules.ConsignBusiness;
-using Consign.Service.Lite;
-using Consign.Service.SpecializedFeatures;
-using BusinessRules.Inventory;
-using DevExpress.XtraReports.UI;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using BusinessRules.ConsignBusiness.ConsignBillPrintFormType;
 
 namespace ConsignUI{
     public partial class CNABillDetail : BaseForm{

@@ -1,0 +1,10 @@
+namespace Common.Model
+{
+    /// <summary>
+    /// A sub-account's properties (BusinessRules.SubAccount.getSubAcCommonAcProperties).
+    /// </summary>
+    public class SubAc
+    {
+        public string name;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+using Infragistics.Win.UltraWinDock;
+
+namespace WindowsControlLibraryInfragistic
+{
+    /// <summary>
+    /// Company dock manager: an UltraDockManager (the find panel of the list forms).
+    /// </summary>
+    public class UCDockManager : UltraDockManager
+    {
+        public UCDockManager()
+        {
+        }
+
+        public UCDockManager(IContainer container) : base(container)
+        {
+        }
+    }
+}
