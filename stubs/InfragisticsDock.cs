@@ -241,6 +241,9 @@ namespace Infragistics.Win.UltraWinDock
 
     public class AutoHideControl : Control
     {
+        // holds a flown-out pane in the real library; empty here, so it must not cover the form
+        public AutoHideControl() { Visible = false; }
+
         public UltraDockManager Owner { get; set; }
     }
 

@@ -176,6 +176,8 @@ namespace Infragistics.Win.UltraWinGrid
                 boundTable.RowDeleted -= table_RowChanged;
                 boundTable.TableCleared -= table_Cleared;
             }
+            // the row being edited is committed before the grid lets go of its data, as the grid does on losing focus
+            if (source != null) source.EndEdit();
             view.DataSource = null;
             boundTable = table;
             layout.Bands[0].bindColumns(table);
@@ -394,6 +396,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (binding) return;
             CancelEventArgs args = new CancelEventArgs();
+            if (ActiveCell != null) ActiveCell.valueSetInEdit = false;
             if (BeforeEnterEditMode != null && ActiveCell != null) BeforeEnterEditMode(this, args);
             e.Cancel = args.Cancel;
         }
@@ -470,6 +473,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void view_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // a value the program set on the cell while it was being edited stands over the typed text
+            UltraGridCell edited = ActiveCell;
+            if (edited != null && edited.valueSetInEdit)
+            {
+                edited.valueSetInEdit = false;
+                edited.Value = edited.valueInEdit;
+            }
             if (!binding && AfterExitEditMode != null && ActiveCell != null) AfterExitEditMode(this, EventArgs.Empty);
         }
 
@@ -612,6 +622,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn Column { get { return column; } }
         public object Tag { get; set; }
         public Appearance Appearance { get { return appearance; } }
+        internal bool valueSetInEdit;
+        internal object valueInEdit;
 
         private DataGridViewCell viewCell
         {
@@ -639,7 +651,11 @@ namespace Infragistics.Win.UltraWinGrid
                     drv[column.dataColumn.ColumnName] = value == null || (value is string && (string)value == "" && column.dataColumn.DataType != typeof(string)) ? DBNull.Value : value;
                 else if (viewCell != null) viewCell.Value = value;
                 if (isEditing && row.grid.view.EditingControl != null)
+                {
                     row.grid.view.EditingControl.Text = column.displayText(Value);
+                    valueSetInEdit = true;
+                    valueInEdit = value;
+                }
                 row.grid.view.InvalidateRow(row.viewRow.Index);
             }
         }

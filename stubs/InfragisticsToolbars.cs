@@ -289,6 +289,26 @@ namespace Infragistics.Win.UltraWinToolbars
             if (position == DockedPosition.Top || position == DockedPosition.Bottom)
                 Height = any ? strip.PreferredSize.Height : 0;
             else Width = 0;
+            placeOverflow();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            placeOverflow();
+        }
+
+        // tools that do not fit go to the overflow button's menu; Mono paints them over the first tools when left to decide itself
+        private void placeOverflow()
+        {
+            if (strip == null || Width <= 0 || (position != DockedPosition.Top && position != DockedPosition.Bottom)) return;
+            int room = Width - 24, used = 0;
+            foreach (ToolStripItem item in strip.Items)
+            {
+                used += item.GetPreferredSize(System.Drawing.Size.Empty).Width + item.Margin.Horizontal;
+                item.Overflow = used <= room ? ToolStripItemOverflow.Never : ToolStripItemOverflow.Always;
+            }
+            strip.PerformLayout();
         }
     }
 }

@@ -84,8 +84,8 @@ namespace ConsignUI
                         if (num.noEntryType == (int)Nomast.NoEntryTypeEnum.MANUAL)
                         {
                             txtVcno.Enabled = true;
-                            txtSfix.Enabled = (num.enablePfix == 1);
-                            txtPfix.Enabled = (num.enableSfix == 1);
+                            txtSfix.Enabled = (num.enableSfix == 1);
+                            txtPfix.Enabled = (num.enablePfix == 1);
                             if (entry == EntryEnum.ADD)
                             {
                                 txtSfix.Value = num.sPfix;

@@ -75,8 +75,8 @@ namespace ConsignUI
                          if (objNumModel.noEntryType == 1)
                          {
                              txtVcno.Enabled = true;
-                             txtSfix.Enabled = objNumModel.enablePfix == 1;
-                             txtPfix.Enabled = objNumModel.enableSfix == 1;
+                             txtSfix.Enabled = objNumModel.enableSfix == 1;
+                             txtPfix.Enabled = objNumModel.enablePfix == 1;
                              if (entry == EntryEnum.Normal)
                              {
                                  txtSfix.Value = objNumModel.sPfix;

@@ -107,7 +107,7 @@ namespace ConsignUI
             // 
             // ucGroupBox1
             // 
-            this.ucGroupBox1.Location = new System.Drawing.Point(610, 474);
+            this.ucGroupBox1.Location = new System.Drawing.Point(560, 474);
             this.ucGroupBox1.TabIndex = 4;
             // 
             // panelTop

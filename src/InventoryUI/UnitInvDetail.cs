@@ -37,7 +37,10 @@ namespace InventoryUI
             this.txtUnitName.Name = "txtUnitName";
             this.txtUnitName.Size = new System.Drawing.Size(200, 20);
             this.txtUnitName.TabIndex = 0;
-            this.ClientSize = new System.Drawing.Size(346, 260);
+            this.txtErrorDatas.Location = new System.Drawing.Point(8, 66);
+            this.txtErrorDatas.Size = new System.Drawing.Size(330, 50);
+            this.ucGroupBox1.Location = new System.Drawing.Point(178, 122);
+            this.ClientSize = new System.Drawing.Size(346, 160);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtUnitName);
             this.Name = "UnitInvDetail";

@@ -98,7 +98,7 @@ namespace ConsignUI
             // 
             // ucGroupBox1
             // 
-            this.ucGroupBox1.Location = new System.Drawing.Point(610, 474);
+            this.ucGroupBox1.Location = new System.Drawing.Point(560, 474);
             this.ucGroupBox1.TabIndex = 4;
             // 
             // panelTop
@@ -355,6 +355,7 @@ namespace ConsignUI
             // 
             this.gridConsRef_F.CalcManager = this.ucCalcManager1;
             this.gridConsRef_F.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+            this.gridConsRef_F.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.Yes;
             this.gridConsRef_F.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridConsRef_F.Location = new System.Drawing.Point(0, 0);
             this.gridConsRef_F.Name = "gridConsRef_F";

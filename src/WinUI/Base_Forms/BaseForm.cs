@@ -42,6 +42,12 @@ namespace WinUI.Base_Forms
             cmbSaveType.Value = (int)SaveModeEnum.Normal;
         }
 
+        /// <summary>closing validates the active control only, as on .NET (Mono's Form validates every child on close)</summary>
+        public override bool ValidateChildren()
+        {
+            return Validate();
+        }
+
         #region opening
         public void showPermitted()
         {
@@ -80,6 +86,17 @@ namespace WinUI.Base_Forms
         protected virtual void add()
         {
             entry = EntryEnum.New;
+            enableControls(Controls);
+        }
+
+        /// <summary>opens every field for a new entry; the screen then locks what it keeps fixed</summary>
+        private static void enableControls(Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                c.Enabled = true;
+                enableControls(c.Controls);
+            }
         }
 
         protected virtual void view()
