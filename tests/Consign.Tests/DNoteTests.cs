@@ -154,6 +154,8 @@ namespace Consign.Tests
                     typeVcno(detail, "601");
                     Screens.call(detail, "save");
                     Assert.Equal(6m, balance(abill, item));
+                    Screens.call(detail, "add");
+                    Assert.True(Screens.get<Control>(detail, "acList1").Enabled);
                     detail.Close();
 
                     detail = newDNote(main, "#ACGH", "#SUB1");
