@@ -97,11 +97,6 @@ namespace Infragistics.Win.UltraWinToolbars
             keys.Add(key);
         }
 
-        public void AddToolRange(string[] keys)
-        {
-            foreach (string k in keys) AddTool(k);
-        }
-
         internal List<string> toolKeys { get { return keys; } }
 
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
