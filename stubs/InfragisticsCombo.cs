@@ -35,6 +35,8 @@ namespace Infragistics.Win.UltraWinGrid
             box.DropDownStyle = ComboBoxStyle.DropDown;
             box.SelectedIndexChanged += box_SelectedIndexChanged;
             box.TextChanged += box_TextChanged;
+            // typing raises TextUpdate too: Mono raises no TextChanged when the text typed is that of the item selected before a reset
+            box.TextUpdate += box_TextChanged;
             box.DropDown += box_DropDown;
             box.KeyUp += delegate (object s, KeyEventArgs e) { editor.raiseKeyUp(e); OnKeyUp(e); };
             box.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };

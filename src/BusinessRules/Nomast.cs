@@ -8,7 +8,7 @@ namespace BusinessRules
     /// <summary>
     /// Bill numbering (table Nomast). A sub-type's numbering is Allmast.getNOID(sub-type); the bill number is
     /// prefix + number + suffix (getBillNo).
-    /// - automatic (noEntryType 0): getNextNo(noId, dt, out vcno) takes the next number and returns the bill number;
+    /// - automatic (noEntryType 0): getNextNo(noId, dt, con, tran, out vcno) takes the next number and returns the bill number;
     /// - manual (noEntryType 1): the number is typed; isNoUsed(noId, billNo, factTable, keyColumn, keyValue) tells whether
     ///   another record of the same numbering already has that bill number.
     /// A numbering may be limited to dates (FromDt, ToDt); outside them, or for an unknown NoId, getNoConfig and
@@ -37,26 +37,18 @@ namespace BusinessRules
             return number;
         }
 
-        public string getNextNo(string noId, DateTime dt)
-        {
-            int vcno;
-            return getNextNo(noId, dt, out vcno);
-        }
-
-        public string getNextNo(string noId, DateTime dt, out int vcno)
+        /// <summary>takes the next number in the caller's transaction (DBHelper.save's before), so a failed save gives it back</summary>
+        public string getNextNo(string noId, DateTime dt, MySqlConnection con, MySqlTransaction tran, out int vcno)
         {
             Common.Model.Number number = getNoConfig(noId, dt);
-            using (MySqlConnection con = DBHelper.getConnection())
+            using (MySqlCommand cmd = new MySqlCommand("UPDATE Nomast SET LastNo = LAST_INSERT_ID(LastNo + 1) WHERE " + dateCondition(noId, dt), con, tran))
             {
-                using (MySqlCommand cmd = new MySqlCommand("UPDATE Nomast SET LastNo = LAST_INSERT_ID(LastNo + 1) WHERE " + dateCondition(noId, dt), con))
-                {
-                    if (cmd.ExecuteNonQuery() != 1)
-                        throw new Exception("Invalid Number ID " + noId);
-                }
-                using (MySqlCommand cmd = new MySqlCommand("SELECT LAST_INSERT_ID()", con))
-                {
-                    vcno = Convert.ToInt32(cmd.ExecuteScalar());
-                }
+                if (cmd.ExecuteNonQuery() != 1)
+                    throw new Exception("Invalid Number ID " + noId);
+            }
+            using (MySqlCommand cmd = new MySqlCommand("SELECT LAST_INSERT_ID()", con, tran))
+            {
+                vcno = Convert.ToInt32(cmd.ExecuteScalar());
             }
             return getBillNo(number.pPfix, vcno, number.sPfix);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Common;
 using Consign.DAL;
+using MySqlConnector;
 using static Consign.CNHelper;
 
 namespace Consign
@@ -102,45 +103,54 @@ namespace Consign
         {
             setKeys(ds, "ConsABillM", tables);
             DataRow m = ds.Tables["ConsABillM"].Rows[0];
-            if (!validate(ds, errorData) || !setBillNo(m, isNew, errorData))
+            Action<MySqlConnection, MySqlTransaction> takeNo;
+            if (!validate(ds, errorData) || !setBillNo(m, isNew, errorData, out takeNo))
                 return false;
-            new DBHelper().save(ds, tables);
+            new DBHelper().save(ds, takeNo, tables);
             return true;
         }
 
-        /// <summary>Vcno: the next number of the sub-type's numbering (BusinessRules.Nomast), or the one typed when it is
-        /// manual; BillNo = Pfix + Vcno + Sfix, refused when another bill of the same numbering has it. TrackNo = BillNo.</summary>
-        private bool setBillNo(DataRow m, bool isNew, ErrorData errorData)
+        /// <summary>Vcno: the next number of the sub-type's numbering (BusinessRules.Nomast), taken by takeNo in the save's
+        /// transaction, or the one typed when it is manual; BillNo = Pfix + Vcno + Sfix, refused when another bill of the
+        /// same numbering has it. TrackNo = BillNo.</summary>
+        private bool setBillNo(DataRow m, bool isNew, ErrorData errorData, out Action<MySqlConnection, MySqlTransaction> takeNo)
         {
             BusinessRules.Nomast nomast = new BusinessRules.Nomast();
             string noId = new BusinessRules.Allmast().getNOID(m["VcTypeSubId"].ToString());
-            string billNo;
             Common.Model.Number number = isNew ? nomast.getNoConfig(noId, Convert.ToDateTime(m["Dt"])) : null;
+            takeNo = null;
             if (number != null && number.noEntryType != (int)BusinessRules.Nomast.NoEntryTypeEnum.MANUAL)
             {
-                int vcno;
-                billNo = nomast.getNextNo(noId, Convert.ToDateTime(m["Dt"]), out vcno);
-                m["Pfix"] = number.pPfix;
-                m["Vcno"] = vcno;
-                m["Sfix"] = number.sPfix;
+                takeNo = delegate (MySqlConnection con, MySqlTransaction tran)
+                {
+                    int vcno;
+                    string nextNo = nomast.getNextNo(noId, Convert.ToDateTime(m["Dt"]), con, tran, out vcno);
+                    m["Pfix"] = number.pPfix;
+                    m["Vcno"] = vcno;
+                    m["Sfix"] = number.sPfix;
+                    setBillNo(m, nextNo);
+                };
+                return true;
             }
-            else
+            if (isEmpty(m["Vcno"]) || Convert.ToInt32(m["Vcno"]) <= 0)
             {
-                if (isEmpty(m["Vcno"]) || Convert.ToInt32(m["Vcno"]) <= 0)
-                {
-                    addError(errorData, "Enter the Bill No.");
-                    return false;
-                }
-                billNo = nomast.getBillNo(m["Pfix"].ToString(), Convert.ToInt32(m["Vcno"]), m["Sfix"].ToString());
-                if (nomast.isNoUsed(noId, billNo, "ConsABillM", "ConsABillMId", m["ConsABillMId"].ToString()))
-                {
-                    addError(errorData, "Bill No. " + billNo + " already exists");
-                    return false;
-                }
+                addError(errorData, "Enter the Bill No.");
+                return false;
             }
+            string billNo = nomast.getBillNo(m["Pfix"].ToString(), Convert.ToInt32(m["Vcno"]), m["Sfix"].ToString());
+            if (nomast.isNoUsed(noId, billNo, "ConsABillM", "ConsABillMId", m["ConsABillMId"].ToString()))
+            {
+                addError(errorData, "Bill No. " + billNo + " already exists");
+                return false;
+            }
+            setBillNo(m, billNo);
+            return true;
+        }
+
+        private static void setBillNo(DataRow m, string billNo)
+        {
             if (!billNo.Equals(m["BillNo"])) m["BillNo"] = billNo;
             if (!billNo.Equals(m["TrackNo"])) m["TrackNo"] = billNo;
-            return true;
         }
     }
 }

@@ -266,6 +266,58 @@ namespace Consign.Tests
             });
         }
 
+        /// <summary>Add after a save starts a blank record that saves as typed; a refused save takes no number</summary>
+        [Fact]
+        public void addAfterASaveOnTheSameScreenSavesTheNextRecord()
+        {
+            Screens.run(delegate ()
+            {
+                setUp();
+                using (WinUI.MainForm main = new WinUI.MainForm())
+                {
+                    main.Show();
+                    CNRackDetail.loadlist(main, "#MCONSRACK", "#CONSRACK");
+                    Screens.call(Screens.child<CNCommonList>(main), "add");
+                    CNRackDetail godown = Screens.child<CNRackDetail>(main);
+                    MasterTests.type(godown, "txtName", "COLD STORE A");
+                    Screens.call(godown, "save");
+                    Screens.call(godown, "add");
+                    MasterTests.type(godown, "txtName", "DRY SHED B");
+                    Screens.call(godown, "save");
+                    Assert.Equal(2, MasterTests.count("ConsRack", "Name IN ('COLD STORE A', 'DRY SHED B') AND Cancelled = 0"));
+                    godown.Close();
+
+                    CNABillDetail bill = newBill(main);
+                    chooseAcNo(bill, "1");
+                    Screens.get<UltraCombo>(bill, "cmbConsRackID").Value = "#ABRK1";
+                    typeLine(bill, "AB-RICE", 3, 3);
+                    Screens.call(bill, "save");
+                    DataRow first = Screens.get<CNABillDS>(bill, "cNABillDS").Tables["ConsABillM"].Rows[0];
+                    string firstId = first["ConsABillMId"].ToString();
+                    int firstNo = Convert.ToInt32(first["Vcno"]);
+
+                    Screens.call(bill, "add");
+                    chooseAcNo(bill, "1");
+                    Screens.get<UltraCombo>(bill, "cmbConsRackID").Value = "#ABRK1";
+                    typeLine(bill, "AB-WHT", 4, 2);
+                    Screens.get<Control>(bill, "txtRefNo").Text = new string('R', 61);
+                    Screens.call(bill, "save");
+                    Assert.Contains("RefNo", Screens.get<Control>(bill, "txtErrorDatas").Text);
+                    Assert.Equal(firstNo, Convert.ToInt32(new DBHelper().getScalar("SELECT LastNo FROM Nomast WHERE NoId = '#NOABILL'")));
+
+                    Screens.get<Control>(bill, "txtRefNo").Text = "R-2";
+                    Screens.call(bill, "save");
+                    DataTable saved = new DBHelper().getDataSet("SELECT m.Vcno, m.AcSubId, a.Name, f.ConsItemId, f.Qty FROM ConsABillM m"
+                        + " JOIN ConsABillAdd a ON a.ConsABillMId = m.ConsABillMId JOIN ConsRef_F f ON f.ConsABillMId = m.ConsABillMId"
+                        + " WHERE m.Vcno >= " + firstNo + " ORDER BY m.Vcno").Tables[0];
+                    Assert.Equal(new object[] { firstNo, "#SUB1", "Ramesh Traders", rice, 3m }, saved.Rows[0].ItemArray);
+                    Assert.Equal(new object[] { firstNo + 1, "#SUB1", "Ramesh Traders", wheat, 4m }, saved.Rows[1].ItemArray);
+                    Assert.NotEqual(firstId, Screens.get<CNABillDS>(bill, "cNABillDS").Tables["ConsABillM"].Rows[0]["ConsABillMId"]);
+                    bill.Close();
+                }
+            });
+        }
+
         [Fact]
         public void closedOrInactiveSubAccountsAreRefusedAndOneMustBeChosen()
         {

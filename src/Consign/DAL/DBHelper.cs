@@ -118,6 +118,15 @@ namespace Consign.DAL
         /// </summary>
         public void save(DataSet ds, params string[] tableNames)
         {
+            save(ds, null, tableNames);
+        }
+
+        /// <summary>
+        /// As save(ds, tableNames); before runs first, in the same transaction (e.g. taking the next bill number),
+        /// so what it wrote is undone when the save fails.
+        /// </summary>
+        public void save(DataSet ds, Action<MySqlConnection, MySqlTransaction> before, params string[] tableNames)
+        {
             bool overwrite = ds.ExtendedProperties["UpdateDatasetOverwrite"] != null
                 && ds.ExtendedProperties["UpdateDatasetOverwrite"].Equals(true);
             using (MySqlConnection con = getConnection())
@@ -125,6 +134,8 @@ namespace Consign.DAL
             {
                 try
                 {
+                    if (before != null)
+                        before(con, tran);
                     foreach (string tableName in tableNames)
                     {
                         DataTable table = ds.Tables[tableName];
@@ -216,7 +227,10 @@ namespace Consign.DAL
             StringBuilder values = new StringBuilder();
             for (int i = 0; i < columns.Count; i++)
             {
-                if (i > 0)
+                // an empty value is left to the column's default (a blank row has none for the columns a fill added)
+                if (row.IsNull(columns[i]))
+                    continue;
+                if (names.Length > 0)
                 {
                     names.Append(", ");
                     values.Append(", ");
