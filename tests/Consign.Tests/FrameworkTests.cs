@@ -71,7 +71,7 @@ namespace Consign.Tests
         }
 
         [Fact]
-        public void aConcurrentChangeIsCaughtAndYesOverwritesIt()
+        public void aConcurrentChangeIsCaughtAndYesOverwritesItForThatSaveOnly()
         {
             Screens.run(delegate ()
             {
@@ -96,6 +96,15 @@ namespace Consign.Tests
                     finally { WinUI.ConcurrencyLog.answer = null; }
                     Assert.Equal("PEARL MILLET", MasterTests.scalar("SELECT ItName FROM ConsItem WHERE ConsItemId = 'BAJRA1'"));
                     Assert.Equal(EntryEnum.View, Screens.get<EntryEnum>(detail, "entry"));
+
+                    // the overwrite was for that save only: the next conflict asks again, and No keeps the other change
+                    Screens.call(detail, "modify");
+                    MasterTests.type(detail, "txtItName", "BAJRI");
+                    new DBHelper().execute("UPDATE ConsItem SET ItName = 'CHANGED AGAIN' WHERE ConsItemId = 'BAJRA1'");
+                    WinUI.ConcurrencyLog.answer = DialogResult.No;
+                    try { Screens.call(detail, "save"); }
+                    finally { WinUI.ConcurrencyLog.answer = null; }
+                    Assert.Equal("CHANGED AGAIN", MasterTests.scalar("SELECT ItName FROM ConsItem WHERE ConsItemId = 'BAJRA1'"));
                 }
             });
         }

@@ -11,7 +11,8 @@ namespace Consign.DAL
     /// <summary>
     /// All database access. DataSet table and column names are the database's.
     /// save() writes with optimistic concurrency: an update or delete whose row was changed or removed
-    /// meanwhile throws DALException C01, unless ds.ExtendedProperties["UpdateDatasetOverwrite"] is true.
+    /// meanwhile throws DALException C01, unless ds.ExtendedProperties["UpdateDatasetOverwrite"] is true: a mark that
+    /// holds for the one save that follows it.
     /// </summary>
     public class DBHelper
     {
@@ -129,6 +130,7 @@ namespace Consign.DAL
         {
             bool overwrite = ds.ExtendedProperties["UpdateDatasetOverwrite"] != null
                 && ds.ExtendedProperties["UpdateDatasetOverwrite"].Equals(true);
+            ds.ExtendedProperties.Remove("UpdateDatasetOverwrite");
             using (MySqlConnection con = getConnection())
             using (MySqlTransaction tran = con.BeginTransaction())
             {
