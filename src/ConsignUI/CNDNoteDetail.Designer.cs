@@ -110,6 +110,11 @@ namespace ConsignUI
             this.ucGroupBox1.Location = new System.Drawing.Point(560, 474);
             this.ucGroupBox1.TabIndex = 4;
             // 
+            // lblSaveType, cmbSaveType: in the bottom strip, after the checking fields
+            // 
+            this.lblSaveType.Location = new System.Drawing.Point(350, 466);
+            this.cmbSaveType.Location = new System.Drawing.Point(350, 484);
+            // 
             // panelTop
             // 
             this.panelTop.Controls.Add(this.label1);
@@ -492,7 +497,7 @@ namespace ConsignUI
             this.currencyTotRentAmt.TabIndex = 5;
             this.currencyTotRentAmt.TabStop = false;
             // 
-            // panel1
+            // panel1 (left behind the save type and checking controls that lie on it)
             // 
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 460);
@@ -518,7 +523,6 @@ namespace ConsignUI
             this.Controls.SetChildIndex(this._BaseForm_Toolbars_Dock_Area_Top, 0);
             this.Controls.SetChildIndex(this._BaseForm_Toolbars_Dock_Area_Right, 0);
             this.Controls.SetChildIndex(this._BaseForm_Toolbars_Dock_Area_Left, 0);
-            this.Controls.SetChildIndex(this.panel1, 0);
             this.Controls.SetChildIndex(this.panel3, 0);
             this.Controls.SetChildIndex(this.panelTop, 0);
             this.Controls.SetChildIndex(this.panel2, 0);

@@ -40,6 +40,10 @@ namespace InventoryUI
             this.txtErrorDatas.Location = new System.Drawing.Point(8, 66);
             this.txtErrorDatas.Size = new System.Drawing.Size(330, 50);
             this.ucGroupBox1.Location = new System.Drawing.Point(178, 122);
+            this.lblSaveType.Location = new System.Drawing.Point(8, 122);
+            this.cmbSaveType.Location = new System.Drawing.Point(8, 136);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(346, 160);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtUnitName);

@@ -103,42 +103,59 @@ namespace WinUI.Base_Forms
             this.cmdExit.Text = "E&xit";
             this.cmdExit.Click += new System.EventHandler(this.cmdExit_Click);
             // 
-            // save type and checking controls (the screens place them)
+            // save type and checking controls, where a screen does not place them: the save type right of the lower
+            // field rows, the checking fields in the bottom strip left of Reset/Exit
             // 
-            this.lblSaveType.Location = new System.Drawing.Point(0, 600);
+            this.lblSaveType.Location = new System.Drawing.Point(340, 170);
             this.lblSaveType.Name = "lblSaveType";
+            this.lblSaveType.Size = new System.Drawing.Size(58, 13);
             this.lblSaveType.Text = "Save Type";
-            this.cmbSaveType.Location = new System.Drawing.Point(60, 600);
+            this.cmbSaveType.Location = new System.Drawing.Point(340, 188);
             this.cmbSaveType.Name = "cmbSaveType";
+            this.cmbSaveType.Size = new System.Drawing.Size(120, 20);
+            this.lblEntBy.Location = new System.Drawing.Point(1, 466);
             this.lblEntBy.Name = "lblEntBy";
+            this.lblEntBy.Size = new System.Drawing.Size(60, 13);
             this.lblEntBy.Text = "Entered By";
+            this.lblVerified.Location = new System.Drawing.Point(75, 466);
             this.lblVerified.Name = "lblVerified";
+            this.lblVerified.Size = new System.Drawing.Size(58, 13);
             this.lblVerified.Text = "Verified By";
+            this.lblApproved.Location = new System.Drawing.Point(156, 466);
             this.lblApproved.Name = "lblApproved";
+            this.lblApproved.Size = new System.Drawing.Size(69, 13);
             this.lblApproved.Text = "Approved By";
+            this.lblAt.Location = new System.Drawing.Point(242, 466);
             this.lblAt.Name = "lblAt";
+            this.lblAt.Size = new System.Drawing.Size(17, 13);
             this.lblAt.Text = "At";
+            this.lblPhId.Location = new System.Drawing.Point(292, 466);
             this.lblPhId.Name = "lblPhId";
+            this.lblPhId.Size = new System.Drawing.Size(18, 13);
             this.lblPhId.Text = "PH";
+            this.txtEntBy.Location = new System.Drawing.Point(1, 484);
             this.txtEntBy.Name = "txtEntBy";
             this.txtEntBy.ReadOnly = true;
+            this.txtEntBy.Size = new System.Drawing.Size(74, 18);
+            this.txtVerifiedBy.Location = new System.Drawing.Point(75, 484);
             this.txtVerifiedBy.Name = "txtVerifiedBy";
             this.txtVerifiedBy.ReadOnly = true;
+            this.txtVerifiedBy.Size = new System.Drawing.Size(80, 18);
+            this.txtApprovedBy.Location = new System.Drawing.Point(157, 484);
             this.txtApprovedBy.Name = "txtApprovedBy";
             this.txtApprovedBy.ReadOnly = true;
+            this.txtApprovedBy.Size = new System.Drawing.Size(80, 18);
+            this.txtLocation.Location = new System.Drawing.Point(239, 484);
             this.txtLocation.Name = "txtLocation";
             this.txtLocation.ReadOnly = true;
+            this.txtLocation.Size = new System.Drawing.Size(48, 18);
+            this.txtPhid.Location = new System.Drawing.Point(289, 484);
             this.txtPhid.Name = "txtPhid";
             this.txtPhid.ReadOnly = true;
-            foreach (System.Windows.Forms.Control ctl in new System.Windows.Forms.Control[] { this.lblEntBy, this.lblVerified, this.lblApproved, this.lblAt, this.lblPhId, this.txtEntBy, this.txtVerifiedBy, this.txtApprovedBy, this.txtLocation, this.txtPhid })
-            {
-                ctl.Location = new System.Drawing.Point(0, 600);
-            }
+            this.txtPhid.Size = new System.Drawing.Size(48, 18);
             // 
-            // BaseForm
+            // BaseForm (not scaled here: each screen's designer scales the whole form, these controls included)
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(400, 250);
             this.Controls.Add(this.txtErrorDatas);
             this.Controls.Add(this.ucGroupBox1);
