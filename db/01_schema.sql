@@ -1,26 +1,14 @@
 -- Framework and reference tables. A table's key is named after it (<Table>Id) unless said otherwise.
 
-CREATE TABLE Company (
-  CompanyId VARCHAR(30) NOT NULL PRIMARY KEY,
-  Name VARCHAR(100),
-  ActivePHID VARCHAR(30)
-);
-
 CREATE TABLE Loc (
   LocId VARCHAR(30) NOT NULL PRIMARY KEY,
-  Name VARCHAR(100),
-  CompanyId VARCHAR(30)
+  Name VARCHAR(100)
 );
 
 CREATE TABLE Section (
   SectionId VARCHAR(30) NOT NULL PRIMARY KEY,
   Name VARCHAR(100),
   LocId VARCHAR(30)
-);
-
-CREATE TABLE Users (
-  UserId VARCHAR(30) NOT NULL PRIMARY KEY,
-  Name VARCHAR(100)
 );
 
 -- the locations a user may view
@@ -33,7 +21,6 @@ CREATE TABLE UserLoc (
 CREATE TABLE Unit (
   UnitId VARCHAR(30) NOT NULL PRIMARY KEY,
   UnitName VARCHAR(50),
-  EntBy VARCHAR(30),
   ApprovedBy VARCHAR(30),
   Cancelled INT NOT NULL DEFAULT 0,
   Mid VARCHAR(30)
@@ -89,15 +76,13 @@ CREATE TABLE Allmast (
   SecId VARCHAR(30),
   AllowAnySec INT NOT NULL DEFAULT 1,
   IsDirectPrint INT NOT NULL DEFAULT 0,
-  RepName VARCHAR(100),
-  LocId VARCHAR(30)
+  RepName VARCHAR(100)
 );
 
 CREATE TABLE ConfigMast (
   ConfigMastId VARCHAR(30) NOT NULL PRIMARY KEY,
   Name VARCHAR(100),
-  NValue DECIMAL(18,3),
-  SValue VARCHAR(100)
+  NValue DECIMAL(18,3)
 );
 
 -- menu items. Key Mid. FormName = full type name of the detail screen; InMenu 0 = not in the main menu

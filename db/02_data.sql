@@ -1,17 +1,13 @@
 -- Reference rows.
 
-INSERT INTO Company (CompanyId, Name, ActivePHID) VALUES ('#CMP1', 'Sri Lakshmi Cold Storage', '#LOC1');
-
-INSERT INTO Loc (LocId, Name, CompanyId) VALUES
-  ('#LOC1', 'Main Godown', '#CMP1'),
-  ('#LOC2', 'Branch Godown', '#CMP1');
+INSERT INTO Loc (LocId, Name) VALUES
+  ('#LOC1', 'Main Godown'),
+  ('#LOC2', 'Branch Godown');
 
 INSERT INTO Section (SectionId, Name, LocId) VALUES
   ('#SEC1', 'General', '#LOC1'),
   ('#SEC2', 'Cold Chamber', '#LOC1'),
   ('#SEC3', 'General', '#LOC2');
-
-INSERT INTO Users (UserId, Name) VALUES ('ADMIN', 'Administrator');
 
 INSERT INTO UserLoc (UserLocId, UserId, LocId) VALUES
   ('#UL1', 'ADMIN', '#LOC1'),
@@ -40,15 +36,15 @@ INSERT INTO Nomast (NoId, Name, noEntryType, enablePfix, enableSfix, pPfix, sPfi
   ('#NOABILL', 'A-Bill numbers', 0, 0, 0, 'AB/', '/G1', 0, NULL, NULL),
   ('#NODNOTE', 'D-Note numbers', 1, 1, 0, 'DN/', '', 0, NULL, NULL);
 
-INSERT INTO Allmast (AllmastId, Name, Pfix, AllParentId, NoId, AcmastId, SecId, AllowAnySec, IsDirectPrint, RepName, LocId) VALUES
-  ('#AB1', 'A-Bill', 'AB', '#AQ386', '#NOABILL', '#ACGH', '#SEC1', 1, 0, 'ABill.rpt', '#LOC1'),
-  ('#AB2', 'A-Bill Cold Chamber', 'ABC', '#AQ386', '#NOABILL', NULL, '#SEC2', 0, 0, 'ABill.rpt', '#LOC1'),
-  ('#DN1', 'D-Note', 'DN', '#AQ387', '#NODNOTE', '#ACGH', '#SEC1', 1, 1, 'DNote.rpt', '#LOC1');
+INSERT INTO Allmast (AllmastId, Name, Pfix, AllParentId, NoId, AcmastId, SecId, AllowAnySec, IsDirectPrint, RepName) VALUES
+  ('#AB1', 'A-Bill', 'AB', '#AQ386', '#NOABILL', '#ACGH', '#SEC1', 1, 0, 'ABill.rpt'),
+  ('#AB2', 'A-Bill Cold Chamber', 'ABC', '#AQ386', '#NOABILL', NULL, '#SEC2', 0, 0, 'ABill.rpt'),
+  ('#DN1', 'D-Note', 'DN', '#AQ387', '#NODNOTE', '#ACGH', '#SEC1', 1, 1, 'DNote.rpt');
 
-INSERT INTO ConfigMast (ConfigMastId, Name, NValue, SValue) VALUES
-  ('#CM557', 'Godown rent per bag per day', 0.5, NULL),
-  ('#CM558', 'Minimum rent days', 30, NULL),
-  ('#CMKNARATION', 'Remarks in Kannada (1) or English (0)', 0, NULL);
+INSERT INTO ConfigMast (ConfigMastId, Name, NValue) VALUES
+  ('#CM557', 'Godown rent per bag per day', 0.5),
+  ('#CM558', 'Minimum rent days', 30),
+  ('#CMKNARATION', 'Remarks in Kannada (1) or English (0)', 0);
 
 INSERT INTO MenuMast (Mid, Caption, EntityID, FormName, InMenu, SortNo) VALUES
   ('#MCNITEM', 'Consignment Items', '#CNITEM', 'ConsignUI.CNItemDetail', 1, 1),

@@ -18,8 +18,7 @@ CREATE TABLE ConsItem (
   Mid VARCHAR(30) NULL,
   EntBy VARCHAR(30) NULL,
   ApprovedBy VARCHAR(30) NULL,
-  Cancelled INT NOT NULL DEFAULT 0,
-  KEY ix_ConsItem_CitCode (CitCode)
+  Cancelled INT NOT NULL DEFAULT 0
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE ConsRack (
@@ -54,9 +53,7 @@ CREATE TABLE ConsABillM (
   Mid VARCHAR(30) NULL,
   EntBy VARCHAR(30) NULL,
   ApprovedBy VARCHAR(30) NULL,
-  Cancelled INT NOT NULL DEFAULT 0,      -- 1 = cancelled: no longer counts in stock and balances
-  KEY ix_ConsABillM_Party (VcTypeId, AcmastId, AcSubId),
-  KEY ix_ConsABillM_BillNo (VcTypeSubId, BillNo)
+  Cancelled INT NOT NULL DEFAULT 0       -- 1 = cancelled: no longer counts in stock and balances
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE ConsABillAdd (
@@ -64,15 +61,13 @@ CREATE TABLE ConsABillAdd (
   ConsABillMId VARCHAR(30) NULL,
   Name VARCHAR(100) NULL,
   Remark VARCHAR(250) NULL,
-  ConsRackId VARCHAR(30) NULL,
-  KEY ix_ConsABillAdd_M (ConsABillMId)
+  ConsRackId VARCHAR(30) NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE ConsRefM (
   ConsRefMId VARCHAR(30) NOT NULL PRIMARY KEY,
   ConsABillMId VARCHAR(30) NULL,         -- the A-Bill
-  ConsItemId VARCHAR(30) NULL,
-  KEY ix_ConsRefM_M (ConsABillMId)
+  ConsItemId VARCHAR(30) NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE ConsRef_F (
@@ -93,10 +88,7 @@ CREATE TABLE ConsRef_F (
   ABillNo VARCHAR(60) NULL,              -- D-Note lines: the A-Bill taken from
   ABillDt DATE NULL,
   RentDays INT NULL,
-  RentAmt DECIMAL(18,2) NULL,
-  KEY ix_ConsRef_F_M (ConsABillMId),
-  KEY ix_ConsRef_F_Ref (ConsRefMId),
-  KEY ix_ConsRef_F_Item (ConsItemId)
+  RentAmt DECIMAL(18,2) NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE ConsABills (
@@ -105,6 +97,5 @@ CREATE TABLE ConsABills (
   RefConsABillMId VARCHAR(30) NULL,      -- the A-Bill it draws on
   Flag INT NULL,
   AcmastId VARCHAR(30) NULL,
-  AcSubId VARCHAR(30) NULL,
-  KEY ix_ConsABills_M (ConsABillMId)
+  AcSubId VARCHAR(30) NULL
 ) DEFAULT CHARSET=utf8mb4;

@@ -21,7 +21,6 @@ namespace Consign
         public static void loadSettings()
         {
             Settings.userInfo.userId = ConfigurationManager.AppSettings["userId"];
-            Settings.userInfo.today = DateTime.Today;
             Settings.locationInfo.locationID = ConfigurationManager.AppSettings["locationID"];
             Settings.companyInfo.companyID = ConfigurationManager.AppSettings["companyID"];
             Settings.companyInfo.ActivePHID = ConfigurationManager.AppSettings["ActivePHID"];

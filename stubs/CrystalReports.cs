@@ -21,11 +21,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         // the file the last PrintToPrinter wrote
         public static string LastPrintPath { get; private set; }
 
-        public string FileName { get { return fileName; } }
-
         public DataSet DataSource { get { return dataSource; } }
-
-        public Dictionary<string, object> ParameterValues { get { return parameters; } }
 
         public void Load(string filename)
         {

@@ -33,8 +33,6 @@ namespace Infragistics.Win.UltraWinCalcManager
         private Dictionary<object, CalcSettings> settings = new Dictionary<object, CalcSettings>();
         private List<UltraGrid> grids = new List<UltraGrid>();
 
-        public UltraCalcManager() { }
-
         public UltraCalcManager(IContainer container)
         {
             container.Add(this);

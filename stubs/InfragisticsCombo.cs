@@ -29,7 +29,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraCombo()
         {
-            layout.combo = this;
             buttonsRight = new EditorButtonsCollection(addButton);
             box.Dock = DockStyle.Fill;
             box.DropDownStyle = ComboBoxStyle.DropDown;
@@ -217,7 +216,7 @@ namespace Infragistics.Win.UltraWinGrid
             b.Width = 24;
             b.Click += delegate (object s, EventArgs e)
             {
-                if (EditorButtonClick != null) EditorButtonClick(this, new EditorButtonEventArgs(button));
+                if (EditorButtonClick != null) EditorButtonClick(this, new EditorButtonEventArgs());
             };
             button.changed = delegate (object s, EventArgs e) { b.Text = button.Text; };
             Controls.Add(b);

@@ -27,10 +27,6 @@ namespace Infragistics.Win.UltraWinDock
 
         public void AddRange(DockablePaneBase[] panes) { list.AddRange(panes); }
 
-        public DockablePaneBase this[int index] { get { return list[index]; } }
-
-        public int Count { get { return list.Count; } }
-
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
@@ -49,8 +45,6 @@ namespace Infragistics.Win.UltraWinDock
     {
         internal DockAreaPane area;
         private bool pinned = true;
-
-        public DockableControlPane() { }
 
         public DockableControlPane(Guid id, Guid parentId, int parentIndex, Guid floatingParentId, int floatingIndex) { }
 
@@ -74,7 +68,7 @@ namespace Infragistics.Win.UltraWinDock
         }
     }
 
-    public class DockAreasCollection : IEnumerable
+    public class DockAreasCollection
     {
         private UltraDockManager manager;
         private List<DockAreaPane> list = new List<DockAreaPane>();
@@ -94,12 +88,6 @@ namespace Infragistics.Win.UltraWinDock
                 }
             }
         }
-
-        public DockAreaPane this[int index] { get { return list[index]; } }
-
-        public int Count { get { return list.Count; } }
-
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class ControlPanesCollection : IEnumerable
@@ -110,16 +98,11 @@ namespace Infragistics.Win.UltraWinDock
 
         public DockableControlPane this[int index] { get { return list[index]; } }
 
-        public int Count { get { return list.Count; } }
-
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class PaneButtonEventArgs : EventArgs
     {
-        private DockableControlPane pane;
-        public PaneButtonEventArgs(DockableControlPane pane) { this.pane = pane; }
-        public DockableControlPane Pane { get { return pane; } }
     }
 
     public delegate void PaneButtonEventHandler(object sender, PaneButtonEventArgs e);
@@ -136,11 +119,6 @@ namespace Infragistics.Win.UltraWinDock
         public UltraDockManager()
         {
             dockAreas = new DockAreasCollection(this);
-        }
-
-        public UltraDockManager(IContainer container) : this()
-        {
-            container.Add(this);
         }
 
         public DockAreasCollection DockAreas { get { return dockAreas; } }
@@ -179,7 +157,7 @@ namespace Infragistics.Win.UltraWinDock
 
         internal void paneButtonClick(DockableControlPane pane)
         {
-            if (AfterPaneButtonClick != null) AfterPaneButtonClick(this, new PaneButtonEventArgs(pane));
+            if (AfterPaneButtonClick != null) AfterPaneButtonClick(this, new PaneButtonEventArgs());
         }
 
         // the WindowDockingArea holding the pane's control
@@ -249,13 +227,7 @@ namespace Infragistics.Win.UltraWinDock
 
     public class WindowDockingArea : Panel
     {
-        private UltraDockManager owner;
-
-        public UltraDockManager Owner
-        {
-            get { return owner; }
-            set { owner = value; if (value != null) value.areas.Add(this); }
-        }
+        public UltraDockManager Owner { get; set; }
     }
 
     public class DockableWindow : Panel

@@ -1,7 +1,6 @@
 // Stand-in for Infragistics UltraWinEditors: text, date, currency and check editors built on the
 // System.Windows.Forms TextBox / CheckBox, plus the editor buttons used by combos.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
@@ -24,7 +23,7 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class EditorButtonsCollection : IEnumerable
+    public class EditorButtonsCollection
     {
         private List<EditorButton> list = new List<EditorButton>();
         private Action<EditorButton> added;
@@ -37,19 +36,10 @@ namespace Infragistics.Win.UltraWinEditors
             added(button);
             return list.Count - 1;
         }
-
-        public EditorButton this[int index] { get { return list[index]; } }
-
-        public int Count { get { return list.Count; } }
-
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class EditorButtonEventArgs : EventArgs
     {
-        private EditorButton button;
-        public EditorButtonEventArgs(EditorButton button) { this.button = button; }
-        public EditorButton Button { get { return button; } }
     }
 
     public delegate void EditorButtonEventHandler(object sender, EditorButtonEventArgs e);

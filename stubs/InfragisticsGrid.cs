@@ -500,7 +500,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void view_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || view.Rows[e.RowIndex].IsNewRow) return;
-            if (DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs(rowOf(view.Rows[e.RowIndex])));
+            if (DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs());
         }
 
         private void view_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -509,7 +509,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class RowsCollection : IEnumerable
+    public class RowsCollection
     {
         private UltraGrid grid;
 
@@ -535,13 +535,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             return null;
         }
-
-        public IEnumerator GetEnumerator()
-        {
-            List<UltraGridRow> list = new List<UltraGridRow>();
-            for (int i = 0; i < Count; i++) list.Add(this[i]);
-            return list.GetEnumerator();
-        }
     }
 
     public class CellsCollection
@@ -554,8 +547,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell this[string key] { get { return cellOf(row.grid.DisplayLayout.Bands[0].Columns[key]); } }
 
         public UltraGridCell this[int index] { get { return cellOf(row.grid.DisplayLayout.Bands[0].Columns[index]); } }
-
-        public int Count { get { return row.grid.DisplayLayout.Bands[0].Columns.Count; } }
 
         private UltraGridCell cellOf(UltraGridColumn col)
         {
@@ -583,10 +574,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public CellsCollection Cells { get { return cells; } }
-
-        public int Index { get { return viewRow.Index; } }
-
-        public object ListObject { get { return viewRow.DataBoundItem; } }
 
         internal DataRowView rowView { get { return viewRow.DataBoundItem as DataRowView; } }
 

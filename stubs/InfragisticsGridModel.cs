@@ -13,22 +13,22 @@ namespace Infragistics.Win.UltraWinGrid
 {
     public enum AllowAddNew { Default, No, Yes, FixedAddRowOnTop }
     public enum Activation { AllowEdit, ActivateOnly, NoEdit }
-    public enum SortIndicator { Default, None, Ascending }
-    public enum ColumnStyle { Default, DropDownList, DropDownValidate }
-    public enum RowSelectorNumberStyle { None, RowIndex }
-    public enum RowSelectorHeaderStyle { Default, SeparateElement, ColumnChooserButton }
-    public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
-    public enum RowConnectorStyle { Default, Solid }
-    public enum Scrollbars { Default, Vertical }
+    public enum SortIndicator { Ascending }
+    public enum ColumnStyle { DropDownList, DropDownValidate }
+    public enum RowSelectorNumberStyle { RowIndex }
+    public enum RowSelectorHeaderStyle { SeparateElement, ColumnChooserButton }
+    public enum AutoFitStyle { ResizeAllColumns, ExtendLastColumn }
+    public enum RowConnectorStyle { Solid }
+    public enum Scrollbars { Vertical }
     public enum TabNavigation { NextCell, NextControlOnLastCell }
-    public enum CellClickAction { Default, EditAndSelectText, RowSelect }
-    public enum HeaderClickAction { Default, SortMulti }
-    public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
-    public enum ScrollStyle { Deferred, Immediate }
-    public enum ViewStyleBand { Vertical, OutlookGroupBy }
-    public enum SelectType { Default, None, Extended }
+    public enum CellClickAction { EditAndSelectText, RowSelect }
+    public enum HeaderClickAction { SortMulti }
+    public enum ScrollBounds { ScrollToFill }
+    public enum ScrollStyle { Immediate }
+    public enum ViewStyleBand { OutlookGroupBy }
+    public enum SelectType { None, Extended }
     public enum UltraGridAction { EnterEditMode, ExitEditMode }
-    public enum FilterUIType { Default, FilterRow }
+    public enum FilterUIType { FilterRow }
 
     public class BeforeRowInsertEventArgs : CancelEventArgs { }
     public delegate void BeforeRowInsertEventHandler(object sender, BeforeRowInsertEventArgs e);
@@ -57,9 +57,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class DoubleClickRowEventArgs : EventArgs
     {
-        private UltraGridRow row;
-        public DoubleClickRowEventArgs(UltraGridRow row) { this.row = row; }
-        public UltraGridRow Row { get { return row; } }
     }
     public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
 
@@ -156,7 +153,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class BandsCollection : IEnumerable
+    public class BandsCollection
     {
         private UltraGridLayout layout;
         private List<UltraGridBand> list = new List<UltraGridBand>();
@@ -182,14 +179,11 @@ namespace Infragistics.Win.UltraWinGrid
             else list.Add(band);
             layout.overrideChanged(this, EventArgs.Empty);
         }
-
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class UltraGridLayout
     {
         internal UltraGrid grid;
-        internal UltraCombo combo;
         private BandsCollection bands;
         private UltraGridOverride over = new UltraGridOverride();
 
@@ -255,18 +249,15 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridBand
     {
         internal UltraGridLayout layout;
-        private string key;
         private ColumnsCollection columns;
         private UltraGridOverride over = new UltraGridOverride();
 
         public UltraGridBand(string key, int parentIndex)
         {
-            this.key = key;
             columns = new ColumnsCollection(this);
             ColumnFilters = new ColumnFiltersCollection(this);
         }
 
-        public string Key { get { return key; } }
         public ColumnsCollection Columns { get { return columns; } }
         public UltraGridOverride Override { get { return over; } }
         public ColumnFiltersCollection ColumnFilters { get; private set; }
@@ -278,7 +269,6 @@ namespace Infragistics.Win.UltraWinGrid
         // columns added in code or in the designer stay (unbound if the table lacks them)
         internal void bindColumns(DataTable table)
         {
-            key = table == null ? key : table.TableName;
             foreach (UltraGridColumn col in columns.All)
             {
                 UltraGridColumn c = col;

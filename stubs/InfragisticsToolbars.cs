@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public enum ToolDisplayStyle { Default, ImageAndText, TextOnlyAlways }
+    public enum ToolDisplayStyle { ImageAndText, TextOnlyAlways }
 
     public enum DockedPosition { Top, Bottom, Left, Right }
 
@@ -52,7 +52,7 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     // the manager's tools, or the keys of the tools a toolbar shows
-    public class ToolsCollection : IEnumerable
+    public class ToolsCollection
     {
         private UltraToolbarsManager manager;
         private List<ToolBase> list = new List<ToolBase>();
@@ -68,10 +68,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 throw new ArgumentException("Key not found: " + key, "key");
             }
         }
-
-        public ToolBase this[int index] { get { return list[index]; } }
-
-        public int Count { get { return list.Count; } }
 
         public bool Exists(string key)
         {
@@ -98,22 +94,17 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         internal List<string> toolKeys { get { return keys; } }
-
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
     public class UltraToolbar
     {
-        private string key;
         private ToolsCollection tools = new ToolsCollection(null);
 
         public UltraToolbar(string key)
         {
-            this.key = key;
             Text = key;
         }
 
-        public string Key { get { return key; } }
         public string Text { get; set; }
         public ToolsCollection Tools { get { return tools; } }
         public DockedPosition DockedPosition { get; set; }
@@ -129,17 +120,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal ToolbarsCollection(UltraToolbarsManager manager) { this.manager = manager; }
 
         public UltraToolbar this[int index] { get { return list[index]; } }
-
-        public UltraToolbar this[string key]
-        {
-            get
-            {
-                foreach (UltraToolbar t in list) if (string.Compare(t.Key, key, true) == 0) return t;
-                throw new ArgumentException("Key not found: " + key, "key");
-            }
-        }
-
-        public int Count { get { return list.Count; } }
 
         public void Add(UltraToolbar toolbar)
         {
@@ -202,7 +182,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public MenuSettings MenuSettings { get; private set; }
         public ToolbarSettings ToolbarSettings { get; private set; }
         public Control DockWithinContainer { get; set; }
-        public Type DockWithinContainerBaseType { get; set; }
 
         public void BeginInit() { initializing++; }
 

@@ -12,15 +12,15 @@ namespace Infragistics.Win
 
     public enum HAlign { Default, Left, Center, Right }
 
-    public enum GradientStyle { None, Vertical, Horizontal, ForwardDiagonal, BackwardDiagonal, Elliptical, Rectangular }
+    public enum GradientStyle { Vertical, Horizontal, ForwardDiagonal, BackwardDiagonal, Elliptical, Rectangular }
 
-    public enum GradientAlignment { Default, Element }
+    public enum GradientAlignment { Element }
 
-    public enum UIElementBorderStyle { Default, None, Solid, Dotted, RaisedSoft }
+    public enum UIElementBorderStyle { Solid, Dotted, RaisedSoft }
 
-    public enum TextTrimming { Default, EllipsisCharacter }
+    public enum TextTrimming { EllipsisCharacter }
 
-    public enum HeaderStyle { Default, WindowsXPCommand }
+    public enum HeaderStyle { WindowsXPCommand }
 
     public class Appearance
     {

@@ -18,7 +18,6 @@ namespace BusinessRules
     {
         public enum NoEntryTypeEnum
         {
-            AUTO = 0,
             MANUAL = 1
         }
 

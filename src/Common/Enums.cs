@@ -5,7 +5,6 @@ namespace Common
     /// </summary>
     public enum EntryEnum
     {
-        None = 0,
         New = 1,            // a new record is being entered
         Add = New,
         ADD = New,

@@ -50,7 +50,8 @@ namespace Consign
                 }
                 if (lot.Length == 0 || qty > (decimal)lot[0]["BalQty"] || tqty > (decimal)lot[0]["BalTQty"])
                 {
-                    addError(errorData, "A-Bill " + row["ABillNo"] + ", item " + row["ConsItemId"] + ": more than the balance "
+                    addError(errorData, "A-Bill " + row["ABillNo"] + ", item " + new Consign.DAL.DBHelper().getScalar(
+                        "SELECT CitCode FROM ConsItem WHERE ConsItemId = " + q(row["ConsItemId"])) + ": more than the balance "
                         + (lot.Length == 0 ? "0 / 0" : lot[0]["BalQty"] + " / " + lot[0]["BalTQty"]));
                     ok = false;
                 }

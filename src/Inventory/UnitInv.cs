@@ -13,11 +13,6 @@ namespace Inventory
             return new DBHelper().getDataSet("SELECT UnitId, UnitName FROM Unit ORDER BY UnitName");
         }
 
-        public DataSet getEntityProperty(string unitId)
-        {
-            return new DBHelper().getDataSet("SELECT Mid AS mid FROM Unit WHERE UnitId = " + DBHelper.quote(unitId));
-        }
-
         public void fillByID(DataSet ds, string unitId)
         {
             new DBHelper().fill(ds, "Unit", "UnitId = " + DBHelper.quote(unitId));

@@ -9,9 +9,6 @@ namespace WinUI
     /// </summary>
     public class ErrorList : Form
     {
-        /// <summary>when set, ShowDialog returns it without showing the dialog (tests set it)</summary>
-        public static DialogResult? answer;
-
         public ErrorList(ErrorData errorData, DataSet screenDS)
         {
             Text = "Warnings";
@@ -40,11 +37,6 @@ namespace WinUI
             cmd.AutoSize = true;
             cmd.DialogResult = result;
             return cmd;
-        }
-
-        public new DialogResult ShowDialog()
-        {
-            return answer ?? base.ShowDialog();
         }
     }
 }

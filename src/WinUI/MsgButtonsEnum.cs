@@ -4,8 +4,6 @@ namespace WinUI
     public enum MsgButtonsEnum
     {
         OK = 0,
-        OKCancel = 1,
-        YesNoCancel = 3,
         YesNo = 4,
         YesNoButtons = YesNo
     }

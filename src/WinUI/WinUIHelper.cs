@@ -101,16 +101,10 @@ namespace WinUI
         }
 
         /// <summary>
-        /// the section combo of an entry screen lists the sections of the signed-in location (all of them when viewing);
-        /// the location combo, when given, lists locDs and shows the signed-in location
+        /// the section combo of an entry screen lists the sections of the signed-in location (all of them when viewing)
         /// </summary>
         public static void resetEntryLocationSectionComboData(UltraCombo cmbLocation, UltraCombo cmbSection, DataSet locDs, DataSet sectionDs, EntryEnum entry)
         {
-            if (cmbLocation != null)
-            {
-                cmbLocation.DataSource = locDs;
-                cmbLocation.Value = Settings.locationInfo.locationID;
-            }
             DataSet ds = sectionDs.Copy();
             DataTable table = ds.Tables[0];
             if (entry != EntryEnum.View && table.Columns.Contains("LocId"))

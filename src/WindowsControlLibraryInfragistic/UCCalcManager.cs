@@ -9,10 +9,6 @@ namespace WindowsControlLibraryInfragistic
     /// </summary>
     public class UCCalcManager : UltraCalcManager
     {
-        public UCCalcManager()
-        {
-        }
-
         public UCCalcManager(IContainer container) : base(container)
         {
         }

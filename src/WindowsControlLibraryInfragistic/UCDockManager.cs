@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using Infragistics.Win.UltraWinDock;
 
 namespace WindowsControlLibraryInfragistic
@@ -10,10 +9,6 @@ namespace WindowsControlLibraryInfragistic
     public class UCDockManager : UltraDockManager
     {
         public UCDockManager()
-        {
-        }
-
-        public UCDockManager(IContainer container) : base(container)
         {
         }
     }

@@ -170,7 +170,7 @@ namespace Consign.Tests
                     Screens.get<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(list, "dateTimeEditorTo").Value = m["Dt"];
                     Screens.call(list, "buttonGo_Click", null, EventArgs.Empty);
                     Assert.True(grid.Rows.Count >= 1);
-                    foreach (UltraGridRow row in grid.Rows)
+                    foreach (UltraGridRow row in Screens.rows(grid))
                         if (row.Cells[0].Text == m["ConsABillMId"].ToString()) row.Activate();
                     Screens.call(list, "gridFindList_KeyPress", grid, new KeyPressEventArgs('\r'));
                     CNABillDetail bill = (CNABillDetail)list.childForm;

@@ -37,7 +37,7 @@ namespace Consign.Tests
                     Screens.get<TextBox>(list, "textBoxBillNo").Text = "DN/501";
                     Screens.call(list, "find");
                     UltraGrid found = Screens.get<UltraGrid>(list, "gridFindList");
-                    Assert.Single(found.Rows);
+                    Assert.Equal(1, found.Rows.Count);
                     Assert.Equal("Ganesh Gowda", found.Rows[0].Cells["Name"].Text);
 
                     Screens.call(list, "nextSql", found.Rows[0].Cells[0].Text);
@@ -162,6 +162,15 @@ namespace Consign.Tests
                     Assert.Contains(abill, pick(detail, abill));
                     Assert.Equal(6m, rowOf(Screens.get<UltraGrid>(detail, "gridConsRef_F"), item).Cells["Qty"].Value);
                     typeVcno(detail, "602");
+
+                    // more than the balance is refused, naming the item by its code
+                    rowOf(Screens.get<UltraGrid>(detail, "gridConsRef_F"), item).Cells["Qty"].Value = 7m;
+                    Screens.call(detail, "save");
+                    Assert.Contains("item " + MasterTests.scalar("SELECT CitCode FROM ConsItem WHERE ConsItemId = '" + item + "'")
+                        + ": more than the balance 6.000 / 60.000", Screens.get<Control>(detail, "txtErrorDatas").Text);
+                    Assert.Equal(6m, balance(abill, item));
+
+                    rowOf(Screens.get<UltraGrid>(detail, "gridConsRef_F"), item).Cells["Qty"].Value = 6m;
                     Screens.call(detail, "save");
                     Assert.Equal(0m, balance(abill, item));
                     detail.Close();
@@ -221,7 +230,7 @@ namespace Consign.Tests
         {
             return pick(detail, delegate (CNABillBalList picker)
             {
-                foreach (UltraGridRow row in Screens.get<UltraGrid>(picker, "gridConsABills").Rows)
+                foreach (UltraGridRow row in Screens.rows(Screens.get<UltraGrid>(picker, "gridConsABills")))
                     if (Array.IndexOf(consABillMIds, row.Cells["RefConsABillMId"].Value) >= 0)
                     {
                         row.Cells["Flag"].Value = 1;
@@ -236,7 +245,7 @@ namespace Consign.Tests
             System.Collections.Generic.List<string> offered = new System.Collections.Generic.List<string>();
             whenShown<CNABillBalList>(delegate (CNABillBalList picker)
             {
-                foreach (UltraGridRow row in Screens.get<UltraGrid>(picker, "gridConsABills").Rows)
+                foreach (UltraGridRow row in Screens.rows(Screens.get<UltraGrid>(picker, "gridConsABills")))
                     offered.Add(row.Cells["RefConsABillMId"].Value.ToString());
                 act(picker);
                 if (picker.Visible) picker.Close();
@@ -272,7 +281,7 @@ namespace Consign.Tests
 
         private static UltraGridRow rowOf(UltraGrid grid, string consItemId)
         {
-            foreach (UltraGridRow row in grid.Rows)
+            foreach (UltraGridRow row in Screens.rows(grid))
                 if (consItemId.Equals(row.Cells["ConsItemId"].Value)) return row;
             return null;
         }

@@ -46,7 +46,7 @@ namespace Consign.Tests
                     type(list, "txtItemCode", "WHEAT1");
                     Screens.call(list, "find");
                     UltraGrid grid = Screens.get<UltraGrid>(list, "gridFindList");
-                    Assert.Single(grid.Rows);
+                    Assert.Equal(1, grid.Rows.Count);
                     Assert.Equal("LOKWAN WHEAT", grid.Rows[0].Cells["Itname"].Text);
                     Screens.call(list, "nextSql", grid.Rows[0].Cells[0].Text);
                     detail = Screens.child<CNItemDetail>(main);
@@ -84,7 +84,7 @@ namespace Consign.Tests
                     Screens.call(list, "find");
                     UltraGrid grid = Screens.get<UltraGrid>(list, "gridFindList");
                     UltraGridRow row = null;
-                    foreach (UltraGridRow r in grid.Rows)
+                    foreach (UltraGridRow r in Screens.rows(grid))
                         if (r.Cells["Itname"].Text == "PULSES") row = r;
                     Screens.call(list, "nextSql", row.Cells[0].Text);
                     detail = Screens.child<CNItemGroupDetail>(main);
@@ -116,7 +116,7 @@ namespace Consign.Tests
                     Screens.call(list, "find");
                     UltraGrid grid = Screens.get<UltraGrid>(list, "gridFindList");
                     UltraGridRow row = null;
-                    foreach (UltraGridRow r in grid.Rows)
+                    foreach (UltraGridRow r in Screens.rows(grid))
                         if (r.Cells["Name"].Text == "EAST SHED") row = r;
                     Screens.call(list, "nextSql", row.Cells[0].Text);
                     detail = Screens.child<CNRackDetail>(main);

@@ -13,10 +13,5 @@ namespace Consign.DS
             DSHelper.addTable(this, "ConsRefM", "ConsRefMId,ConsABillMId,ConsItemId");
             DSHelper.addTable(this, "ConsRef_F", DSHelper.ConsRef_F);
         }
-
-        public DataTable ConsABillM { get { return Tables["ConsABillM"]; } }
-        public DataTable ConsABillAdd { get { return Tables["ConsABillAdd"]; } }
-        public DataTable ConsRefM { get { return Tables["ConsRefM"]; } }
-        public DataTable ConsRef_F { get { return Tables["ConsRef_F"]; } }
     }
 }

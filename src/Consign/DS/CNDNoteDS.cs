@@ -16,8 +16,5 @@ namespace Consign.DS
         }
 
         public DataTable ConsABillM { get { return Tables["ConsABillM"]; } }
-        public DataTable ConsABillAdd { get { return Tables["ConsABillAdd"]; } }
-        public DataTable ConsRef_F { get { return Tables["ConsRef_F"]; } }
-        public DataTable ConsABills { get { return Tables["ConsABills"]; } }
     }
 }

@@ -17,7 +17,6 @@ namespace Consign.DS
         {
             public ConsItemDataTable() { TableName = "ConsItem"; }
             public DataColumn ConsItemIdColumn { get { return Columns["ConsItemId"]; } }
-            public DataColumn CitCodeColumn { get { return Columns["CitCode"]; } }
             public DataColumn ItNameColumn { get { return Columns["ItName"]; } }
             public DataColumn ItNameKColumn { get { return Columns["ItNameK"]; } }
             public DataColumn ItParentIdColumn { get { return Columns["ItParentId"]; } }

@@ -17,9 +17,6 @@ namespace WinUI.Base_Forms
         private static readonly string[] toolKeys = { "Add", "Modify", "Delete", "Save", "Print", "Find", "Refresh", "Reset",
             "Back", "Export", "Read XML", "Authenticate", "Unlock", "Cancel", "Exit" };
 
-        /// <summary>file that readXml loads instead of asking (tests set it)</summary>
-        public static string xmlFileAnswer;
-
         public string displayID, entityID, entityID1, entityID2, mid;
         public BaseListForm listForm;
         protected EntryEnum entry = EntryEnum.New;
@@ -191,16 +188,11 @@ namespace WinUI.Base_Forms
 
         protected void readXml(DataSet ds)
         {
-            string file = xmlFileAnswer;
-            if (file == null)
-            {
-                OpenFileDialog dlg = new OpenFileDialog();
-                dlg.Filter = "XML files|*.xml";
-                if (dlg.ShowDialog() != DialogResult.OK) return;
-                file = dlg.FileName;
-            }
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "XML files|*.xml";
+            if (dlg.ShowDialog() != DialogResult.OK) return;
             modifiedDS = ds.Clone();
-            modifiedDS.ReadXml(file, XmlReadMode.IgnoreSchema);
+            modifiedDS.ReadXml(dlg.FileName, XmlReadMode.IgnoreSchema);
             displayID = modifiedDS.Tables[baseTempFactTblName].Rows[0][baseTempFactTblFieldName].ToString();
             action = ActionEnum.Read;
             view();
