@@ -155,7 +155,7 @@ namespace Infragistics.Win.UltraWinDock
             pane.Activate();
         }
 
-        internal void paneButtonClick(DockableControlPane pane)
+        internal void paneButtonClick()
         {
             if (AfterPaneButtonClick != null) AfterPaneButtonClick(this, new PaneButtonEventArgs());
         }
@@ -209,7 +209,7 @@ namespace Infragistics.Win.UltraWinDock
             pin.Width = 36;
             pin.FlatStyle = FlatStyle.Flat;
             pin.TabStop = false;
-            pin.Click += delegate (object s, EventArgs e) { pane.Pinned = true; owner.paneButtonClick(pane); };
+            pin.Click += delegate (object s, EventArgs e) { pane.Pinned = true; owner.paneButtonClick(); };
             tab.Controls.Add(open);
             tab.Controls.Add(pin);
             Controls.Add(tab);
