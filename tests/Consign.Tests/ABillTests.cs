@@ -303,7 +303,7 @@ namespace Consign.Tests
                     Screens.get<Control>(bill, "txtRefNo").Text = new string('R', 61);
                     Screens.call(bill, "save");
                     Assert.Contains("RefNo", Screens.get<Control>(bill, "txtErrorDatas").Text);
-                    Assert.Equal(firstNo, Convert.ToInt32(new DBHelper().getScalar("SELECT LastNo FROM Nomast WHERE NoId = '#NOABILL'")));
+                    Assert.Equal(firstNo, Convert.ToInt32(MasterTests.scalar("SELECT LastNo FROM Nomast WHERE NoId = '#NOABILL'")));
 
                     Screens.get<Control>(bill, "txtRefNo").Text = "R-2";
                     Screens.call(bill, "save");
