@@ -125,5 +125,17 @@ namespace BusinessRules
                 ", NOW(), " + DBHelper.quote(ds.GetXml()) + ")");
             return true;
         }
+
+        /// <summary>
+        /// A record kept by postEntryMode is in no table yet: when ds.Tables[factTable] is empty, fills ds from the record's pending entry.
+        /// </summary>
+        public static void fillByPendingEntry(DataSet ds, string factTable, string factId)
+        {
+            if (ds.Tables[factTable].Rows.Count > 0)
+                return;
+            object xml = new DBHelper().getScalar("SELECT DSXml FROM PendingEntry WHERE FactTable = " + DBHelper.quote(factTable) + " AND FactId = " + DBHelper.quote(factId));
+            if (xml != null && xml != DBNull.Value)
+                ds.ReadXml(new System.IO.StringReader(xml.ToString()), XmlReadMode.IgnoreSchema);
+        }
     }
 }

@@ -24,6 +24,7 @@ namespace Consign
         public void fillByID(DataSet ds, string consItemId)
         {
             new DBHelper().fill(ds, "ConsItem", "ConsItemId = " + q(consItemId));
+            BusinessRules.BusinessHelper.fillByPendingEntry(ds, "ConsItem", consItemId);
         }
 
         public CNItemAct getCNItemProperties(string consItemId)

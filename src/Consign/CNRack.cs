@@ -28,6 +28,7 @@ namespace Consign
         public void fillByID(CNRackDS ds, string consRackId)
         {
             new DBHelper().fill(ds, "ConsRack", "ConsRackId = " + q(consRackId));
+            BusinessRules.BusinessHelper.fillByPendingEntry(ds, "ConsRack", consRackId);
         }
 
         public bool insert(CNRackDS ds, ErrorData errorData)

@@ -27,6 +27,7 @@ namespace Consign
             DBHelper db = new DBHelper();
             foreach (string table in tables)
                 db.fill(ds, table, "ConsABillMId = " + q(consABillMId));
+            BusinessRules.BusinessHelper.fillByPendingEntry(ds, "ConsABillM", consABillMId);
         }
 
         public bool insert(DataSet ds, ErrorData errorData)
@@ -52,11 +53,13 @@ namespace Consign
             new BusinessRules.BusinessHelper().postEntryMode(ds, "ConsABillM", entry);
         }
 
-        /// <summary>Item lines of a bill: ConsRef_FId, ConsItemId, CitCode, ItName.</summary>
+        /// <summary>Item lines of a bill: ConsRef_FId, ConsItemId, CitCode, ItName; and the items of the bill's pending entry, without ConsRef_FId.</summary>
         public DataSet getCnItemListByConsABillMId(string consABillMId)
         {
             return get("SELECT f.ConsRef_FId, f.ConsItemId, i.CitCode, i.ItName FROM ConsRef_F f"
-                + " LEFT JOIN ConsItem i ON i.ConsItemId = f.ConsItemId WHERE f.ConsABillMId = " + q(consABillMId));
+                + " LEFT JOIN ConsItem i ON i.ConsItemId = f.ConsItemId WHERE f.ConsABillMId = " + q(consABillMId)
+                + " UNION SELECT NULL, i.ConsItemId, i.CitCode, i.ItName FROM ConsItem i JOIN PendingEntry p ON p.FactTable = 'ConsABillM'"
+                + " AND p.FactId = " + q(consABillMId) + " AND p.DSXml LIKE CONCAT('%<ConsItemId>', i.ConsItemId, '</ConsItemId>%')");
         }
 
         /// <summary>Bills for the list screen: ConsABillMId first, then Dt, BillNo, Name.</summary>

@@ -63,6 +63,37 @@ namespace Consign.Tests
             });
         }
 
+        /// <summary>an "Entry only" save keeps the new item as a pending entry, and the screen shows it as it was entered</summary>
+        [Fact]
+        public void anEntryOnlySaveKeepsTheNewItemPendingAndShowsIt()
+        {
+            Screens.run(delegate ()
+            {
+                using (WinUI.MainForm main = new WinUI.MainForm())
+                {
+                    main.Show();
+                    CNItemDetail.loadlist(main, "#MCNITEM", "#CNITEM");
+                    Screens.call(Screens.child<CNCommonList>(main), "add");
+                    CNItemDetail detail = Screens.child<CNItemDetail>(main);
+                    type(detail, "txtCitCode", "OIL1");
+                    type(detail, "txtItName", "SUNFLOWER OIL");
+                    type(detail, "txtItAliasName", "SUNFLOWER");
+                    setValue(detail, "cmbItParentId", "#ROOT");
+                    setValue(detail, "cmbUnitId", "BAG");
+                    setValue(detail, "cmbTUnitId", "QTL");
+                    setValue(detail, "cmbSaveType", (int)SaveModeEnum.EntryMode);
+                    Screens.messages.Clear();
+                    Screens.call(detail, "save");
+                    Assert.Empty(Screens.messages);
+                    Assert.Equal(1, count("PendingEntry", "FactTable = 'ConsItem' AND FactId = 'OIL1'"));
+                    Assert.Equal(0, count("ConsItem", "CitCode = 'OIL1'"));
+                    Assert.Equal(EntryEnum.View, Screens.get<EntryEnum>(detail, "entry"));
+                    Assert.Equal("SUNFLOWER OIL", Screens.get<Control>(detail, "txtItName").Text);
+                    Assert.Equal("QTL", value(detail, "cmbTUnitId"));
+                }
+            });
+        }
+
         [Fact]
         public void itemGroupListAddsFindsAndModifiesAGroup()
         {
