@@ -109,7 +109,7 @@ namespace Consign.Tests
             });
         }
 
-        private static CNItemDetail newItem(Form main, string code, string name)
+        internal static CNItemDetail newItem(Form main, string code, string name)
         {
             CNItemDetail.loadlist(main, "#MCNITEM", "#CNITEM");
             Screens.call(Screens.child<CNCommonList>(main), "add");

@@ -72,15 +72,7 @@ namespace Consign.Tests
                 using (WinUI.MainForm main = new WinUI.MainForm())
                 {
                     main.Show();
-                    CNItemDetail.loadlist(main, "#MCNITEM", "#CNITEM");
-                    Screens.call(Screens.child<CNCommonList>(main), "add");
-                    CNItemDetail detail = Screens.child<CNItemDetail>(main);
-                    type(detail, "txtCitCode", "OIL1");
-                    type(detail, "txtItName", "SUNFLOWER OIL");
-                    type(detail, "txtItAliasName", "SUNFLOWER");
-                    setValue(detail, "cmbItParentId", "#ROOT");
-                    setValue(detail, "cmbUnitId", "BAG");
-                    setValue(detail, "cmbTUnitId", "QTL");
+                    CNItemDetail detail = FrameworkTests.newItem(main, "OIL1", "SUNFLOWER OIL");
                     setValue(detail, "cmbSaveType", (int)SaveModeEnum.EntryMode);
                     Screens.messages.Clear();
                     Screens.call(detail, "save");
@@ -89,7 +81,7 @@ namespace Consign.Tests
                     Assert.Equal(0, count("ConsItem", "CitCode = 'OIL1'"));
                     Assert.Equal(EntryEnum.View, Screens.get<EntryEnum>(detail, "entry"));
                     Assert.Equal("SUNFLOWER OIL", Screens.get<Control>(detail, "txtItName").Text);
-                    Assert.Equal("QTL", value(detail, "cmbTUnitId"));
+                    Assert.Equal("KG", value(detail, "cmbTUnitId"));
                 }
             });
         }
