@@ -76,7 +76,8 @@ CREATE TABLE Allmast (
   SecId VARCHAR(30),
   AllowAnySec INT NOT NULL DEFAULT 1,
   IsDirectPrint INT NOT NULL DEFAULT 0,
-  RepName VARCHAR(100)
+  RepName VARCHAR(100),
+  LocId VARCHAR(30)
 );
 
 CREATE TABLE ConfigMast (

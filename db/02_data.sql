@@ -36,10 +36,10 @@ INSERT INTO Nomast (NoId, Name, noEntryType, enablePfix, enableSfix, pPfix, sPfi
   ('#NOABILL', 'A-Bill numbers', 0, 0, 0, 'AB/', '/G1', 0, NULL, NULL),
   ('#NODNOTE', 'D-Note numbers', 1, 1, 0, 'DN/', '', 0, NULL, NULL);
 
-INSERT INTO Allmast (AllmastId, Name, Pfix, AllParentId, NoId, AcmastId, SecId, AllowAnySec, IsDirectPrint, RepName) VALUES
-  ('#AB1', 'A-Bill', 'AB', '#AQ386', '#NOABILL', '#ACGH', '#SEC1', 1, 0, 'ABill.rpt'),
-  ('#AB2', 'A-Bill Cold Chamber', 'ABC', '#AQ386', '#NOABILL', NULL, '#SEC2', 0, 0, 'ABill.rpt'),
-  ('#DN1', 'D-Note', 'DN', '#AQ387', '#NODNOTE', '#ACGH', '#SEC1', 1, 1, 'DNote.rpt');
+INSERT INTO Allmast (AllmastId, Name, Pfix, AllParentId, NoId, AcmastId, SecId, AllowAnySec, IsDirectPrint, RepName, LocId) VALUES
+  ('#AB1', 'A-Bill', 'AB', '#AQ386', '#NOABILL', '#ACGH', '#SEC1', 1, 0, 'ABill.rpt', '#LOC1'),
+  ('#AB2', 'A-Bill Cold Chamber', 'ABC', '#AQ386', '#NOABILL', NULL, '#SEC2', 0, 0, 'ABill.rpt', '#LOC1'),
+  ('#DN1', 'D-Note', 'DN', '#AQ387', '#NODNOTE', '#ACGH', '#SEC1', 1, 1, 'DNote.rpt', '#LOC1');
 
 INSERT INTO ConfigMast (ConfigMastId, Name, NValue) VALUES
   ('#CM557', 'Godown rent per bag per day', 0.5),

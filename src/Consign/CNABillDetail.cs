@@ -44,6 +44,9 @@ namespace ConsignUI
                         if (oldNoID != newNoID)
                         {
                             WinUIHelper.msgbox("No,Configuration is different,U can't change the subtype");
+                            cmbVcTypeSubId.Value = cNABillDS.Tables["ConsABillM"].Rows[0]["VcTypeSubId"];
+                            txtPfix.Text = cNABillDS.Tables["ConsABillM"].Rows[0]["Pfix"].ToString();
+                            txtSfix.Text = cNABillDS.Tables["ConsABillM"].Rows[0]["Sfix"].ToString();
                             cmbVcTypeSubId.Focus();
                         }
                     }

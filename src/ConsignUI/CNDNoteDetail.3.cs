@@ -38,6 +38,9 @@ namespace ConsignUI
                         if (noid1 != noid2)
                         {
                             WinUIHelper.msgbox("No,Configuration is different,U can't change the subtype");
+                            cmbVcTypeSubId.Value = cNDNoteDS.Tables["ConsABillM"].Rows[0]["VcTypeSubId"];
+                            txtPfix.Text = cNDNoteDS.Tables["ConsABillM"].Rows[0]["Pfix"].ToString();
+                            txtSfix.Text = cNDNoteDS.Tables["ConsABillM"].Rows[0]["Sfix"].ToString();
                             cmbVcTypeSubId.Focus();
                         }
                     }
@@ -320,13 +323,13 @@ namespace ConsignUI
                 if (gridRow != null && gridCell != null)
                 {
                     gridCell.Appearance.BackColor = Color.White;
-                    if (gridCell.Column.Key.ToLower() == "qty")
+                    if (gridCell.Column.Key.ToLower() == "qty" && gridRow.Cells["ABillDt"].Value != DBNull.Value)
                     {
                         int nodays=Utility.dayDifference(System.DateTime.Parse(gridRow.Cells["ABillDt"].Value.ToString()),
                                                            System.DateTime.Parse(dateTimeDt.Value.ToString())) + 1;
                         gridRow.Cells["RentDays"].Value =nodays ;
                         ConsignUIHelper objCosignUIHlpr = new ConsignUIHelper();
-                        gridRow.Cells["RentAmt"].Value =objCosignUIHlpr.getGodownRentAmt(decimal.Parse(gridCell.Value.ToString()) , nodays,
+                        gridRow.Cells["RentAmt"].Value =objCosignUIHlpr.getGodownRentAmt(gridCell.Value == DBNull.Value ? 0 : decimal.Parse(gridCell.Value.ToString()) , nodays,
                                                                   rentMinDays,  rentPerBag);
                         
                     }
@@ -538,7 +541,7 @@ namespace ConsignUI
                 cnabillbalform.entry = entry;
                 cnabillbalform.displayID = displayID;
                 cnabillbalform.strAcmastID = acList1.aclistValue.ToString();
-                cnabillbalform.strAcSubID = subAcno1.subAcnoValue.ToString();
+                cnabillbalform.strAcSubID = Convert.ToString(subAcno1.subAcnoValue);
                 cnabillbalform.strLocID = cNDNoteDS.Tables["ConsABillM"].Rows[0]["Locid"].ToString();
                 cnabillbalform.strTranDt = dateTimeDt.Value.ToString();
                 if (cnabillbalform.ShowDialog() == DialogResult.OK)

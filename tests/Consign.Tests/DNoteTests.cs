@@ -76,9 +76,22 @@ namespace Consign.Tests
                     Assert.Equal(41, line["RentDays"]);
                     Assert.Equal(20m * 0.5m * 41, line["RentAmt"]);
 
-                    // the user takes 8 bags only: the rent follows, and the totals
+                    // a cleared quantity is charged no rent; a line the user adds has no A-Bill date to charge from
                     UltraGrid grid = Screens.get<UltraGrid>(detail, "gridConsRef_F");
                     UltraGridRow row = rowOf(grid, item);
+                    row.Cells["Qty"].Activate();
+                    row.Cells["Qty"].Value = DBNull.Value;
+                    Screens.call(detail, "gridConsRef_F_AfterExitEditMode", grid, EventArgs.Empty);
+                    Assert.Equal(0m, row.Cells["RentAmt"].Value);
+                    lines.Rows.Add("#ADDEDLINE");
+                    UltraGridRow added = Screens.rows(grid).Find(r => "#ADDEDLINE".Equals(r.Cells["ConsRef_FId"].Value));
+                    added.Cells["Qty"].Activate();
+                    added.Cells["Qty"].Value = 5m;
+                    Screens.call(detail, "gridConsRef_F_AfterExitEditMode", grid, EventArgs.Empty);
+                    Assert.Equal(DBNull.Value, added.Cells["RentAmt"].Value);
+                    lines.Rows.Find("#ADDEDLINE").Delete();
+
+                    // the user takes 8 bags only: the rent follows, and the totals
                     row.Cells["Qty"].Activate();
                     row.Cells["Qty"].Value = 8m;
                     Screens.call(detail, "gridConsRef_F_AfterExitEditMode", grid, EventArgs.Empty);
@@ -201,6 +214,11 @@ namespace Consign.Tests
                     watch.Dispose();
                     Assert.False(opened);
                     Assert.Equal(new[] { "Enter Or Select A/c.Number", "Select GL.A/c", "Enter Date" }, Screens.messages.ToArray());
+
+                    // a party a/c without sub accounts needs no A/c No.
+                    detail.Close();
+                    pick(newDNote(main, "#ACCASH", null), delegate (CNABillBalList picker) { opened = true; });
+                    Assert.True(opened);
                 }
             });
         }

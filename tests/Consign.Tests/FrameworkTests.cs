@@ -29,7 +29,7 @@ namespace Consign.Tests
                     }
                     finally { Settings.userInfo.userId = user; }
 
-                    new DBHelper().execute("UPDATE UserRights SET AllowModify = 0 WHERE UserId = 'ADMIN' AND Mid = '#MCNITEM'");
+                    new DBHelper().execute("UPDATE UserRights SET AllowModify = 0, AllowDelete = 0 WHERE UserId = 'ADMIN' AND Mid = '#MCNITEM'");
                     try
                     {
                         CNItemDetail.loadlist(main, "#MCNITEM", "#CNITEM");
@@ -39,8 +39,15 @@ namespace Consign.Tests
                         Screens.call(detail, "modify");
                         Assert.Equal("Modification Restricted", Screens.messages[0]);
                         Assert.Equal(EntryEnum.View, Screens.get<EntryEnum>(detail, "entry"));
+
+                        // nor cancel the record, or unlock a cancelled one
+                        Screens.call(detail, "cancel");
+                        Assert.Equal(0, MasterTests.scalar("SELECT Cancelled FROM ConsItem WHERE ConsItemId = 'JOWAR1'"));
+                        new DBHelper().execute("UPDATE ConsItem SET Cancelled = 1 WHERE ConsItemId = 'JOWAR1'");
+                        Screens.call(detail, "unlock");
+                        Assert.Equal(1, MasterTests.scalar("SELECT Cancelled FROM ConsItem WHERE ConsItemId = 'JOWAR1'"));
                     }
-                    finally { new DBHelper().execute("UPDATE UserRights SET AllowModify = 1 WHERE UserId = 'ADMIN' AND Mid = '#MCNITEM'"); }
+                    finally { new DBHelper().execute("UPDATE UserRights SET AllowModify = 1, AllowDelete = 1 WHERE UserId = 'ADMIN' AND Mid = '#MCNITEM'"); }
                 }
             });
         }

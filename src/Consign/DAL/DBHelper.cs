@@ -12,7 +12,7 @@ namespace Consign.DAL
     /// All database access. DataSet table and column names are the database's.
     /// save() writes with optimistic concurrency: an update or delete whose row was changed or removed
     /// meanwhile throws DALException C01, unless ds.ExtendedProperties["UpdateDatasetOverwrite"] is true: a mark that
-    /// holds for the one save that follows it.
+    /// holds for the one save that follows it. An update whose row was removed throws C01 even then: no row is left to overwrite.
     /// </summary>
     public class DBHelper
     {

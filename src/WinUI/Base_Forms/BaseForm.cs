@@ -183,6 +183,7 @@ namespace WinUI.Base_Forms
 
         protected virtual void readXml()
         {
+            if (baseTempDS == null) return;
             readXml(baseTempDS);
         }
 
@@ -193,6 +194,11 @@ namespace WinUI.Base_Forms
             if (dlg.ShowDialog() != DialogResult.OK) return;
             modifiedDS = ds.Clone();
             modifiedDS.ReadXml(dlg.FileName, XmlReadMode.IgnoreSchema);
+            if (modifiedDS.Tables[baseTempFactTblName].Rows.Count == 0)
+            {
+                WinUIHelper.msgbox("The file holds no record");
+                return;
+            }
             displayID = modifiedDS.Tables[baseTempFactTblName].Rows[0][baseTempFactTblFieldName].ToString();
             action = ActionEnum.Read;
             view();
@@ -208,13 +214,13 @@ namespace WinUI.Base_Forms
 
         protected virtual void unlock()
         {
-            if (entry == EntryEnum.View && setStatus("Cancelled", "0"))
+            if (entry == EntryEnum.View && allowed("AllowModify") && setStatus("Cancelled", "0"))
                 WinUIHelper.msgbox("Record unlocked");
         }
 
         protected virtual void cancel()
         {
-            if (entry == EntryEnum.View && setStatus("Cancelled", "1"))
+            if (entry == EntryEnum.View && allowed("AllowDelete") && setStatus("Cancelled", "1"))
                 WinUIHelper.msgbox("Record cancelled");
         }
         #endregion

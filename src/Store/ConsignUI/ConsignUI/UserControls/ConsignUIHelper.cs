@@ -110,7 +110,7 @@ namespace ConsignUI
                 if (colKey == "consitemid" || colKey == "itname" || colKey == "qty" || colKey == "tqty")
                 {
                     CNStatus cnStatus = new CNStatus();
-                    decimal curStQty = cnStatus.getCurrentCNItStock(myCell.Row.Cells["ConsItemId"].Value.ToString(),
+                    decimal curStQty = cnStatus.getCurrentCNItStock(Convert.ToString(myCell.Row.Cells["ConsItemId"].Value),
                                                                     Common.Settings.companyInfo.ActivePHID,
                                                                     null, null, null, null);
 
@@ -121,7 +121,7 @@ namespace ConsignUI
                         text = text + " - Current Stock :[Qty] : " + curStQty.ToString();
                     }
 
-                    curStQty = cnStatus.getCurrentCNItTStock(myCell.Row.Cells["ConsItemId"].Value.ToString(),
+                    curStQty = cnStatus.getCurrentCNItTStock(Convert.ToString(myCell.Row.Cells["ConsItemId"].Value),
                                                             Common.Settings.companyInfo.ActivePHID,
                                                                     null, null);
 
