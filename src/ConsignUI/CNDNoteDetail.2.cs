@@ -295,7 +295,7 @@ namespace ConsignUI
             dr["AcheadId"] = cmbAcheadId.Value;
             dr["AcsubId"] = subAcno1.subAcnoValue;
             dr["Pfix"] = txtPfix.Text;
-            dr["Vcno"] = (string.IsNullOrEmpty(txtVcno.Text))?0: int.Parse(txtVcno.Text);
+            dr["Vcno"] = Common.Utility.isNumber(txtVcno.Text) ? int.Parse(txtVcno.Text) : 0;
             dr["Sfix"] = txtSfix.Text;
             dr["AcmastId"] = acList1.aclistValue;
             dr["SecId"] = cmbSecID.Value;
@@ -460,16 +460,19 @@ namespace ConsignUI
         {
             dataColMakeReadonly(true);
             base.authenticate();
+            dataColMakeReadonly(false);
         }
         protected override void unlock()
         {
             dataColMakeReadonly(true);
             base.unlock();
+            dataColMakeReadonly(false);
         }
         protected override void cancel()
         {
             dataColMakeReadonly(true);
             base.cancel();
+            dataColMakeReadonly(false);
         }
         #region Utility Methods
         private bool plValidate()

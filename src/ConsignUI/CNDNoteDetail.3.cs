@@ -548,7 +548,7 @@ namespace ConsignUI
                 {
                     dateTimeDt.ReadOnly = false;
                     acList1.Enabled = false;
-                    cmbAcheadId.ReadOnly = false;
+                    cmbAcheadId.Enabled = false;
                     subAcno1.Enabled = false; 
                 }
             }

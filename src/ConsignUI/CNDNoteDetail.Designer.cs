@@ -76,7 +76,7 @@ namespace ConsignUI
             // txtErrorDatas
             // 
             this.txtErrorDatas.Location = new System.Drawing.Point(0, 466);
-            this.txtErrorDatas.Size = new System.Drawing.Size(380, 52);
+            this.txtErrorDatas.Size = new System.Drawing.Size(340, 52);
             // 
             // _BaseForm_Toolbars_Dock_Area_Left
             // 

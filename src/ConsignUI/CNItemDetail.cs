@@ -1051,9 +1051,9 @@ namespace ConsignUI
                 cNItemGroupDetail.entityID = "#CNITEMGROUP";
                 BusinessRules.MenuMast app = new BusinessRules.MenuMast();
                 cNItemGroupDetail.mid = app.getMenuItemIdByFormID("ConsignUI.CNItemGroupDetail");
-                cNItemGroupDetail.displayID = (this.cmbItParentId.Value == null ? string.Empty : this.cmbItParentId.Value.ToString());
+                cNItemGroupDetail.displayID = (this.cmbItParentId.Value == null || "#ROOT".Equals(this.cmbItParentId.Value) ? string.Empty : this.cmbItParentId.Value.ToString());
                 cNItemGroupDetail.showDialogPermitted();
-                if (cNItemGroupDetail.displayID != null)
+                if (!string.IsNullOrEmpty(cNItemGroupDetail.displayID))
                 {
                     this.cmbItParentId.Text = string.Empty;
                     this.setItParentIDComboData();
@@ -1072,7 +1072,7 @@ namespace ConsignUI
                 unitInvDetailt.mid = app.getMenuItemIdByFormID("InventoryUI.UnitInvDetail");
                 unitInvDetailt.displayID = (this.cmbUnitId.Value == null ? string.Empty : this.cmbUnitId.Value.ToString());
                 unitInvDetailt.showDialogPermitted();
-                if (unitInvDetailt.displayID != null)
+                if (!string.IsNullOrEmpty(unitInvDetailt.displayID))
                 {
                     this.cmbUnitId.Text = string.Empty;
                     this.setUnitComboData();
@@ -1101,7 +1101,7 @@ namespace ConsignUI
                 unitInvDetailt.mid = app.getMenuItemIdByFormID("InventoryUI.UnitInvDetail");
                 unitInvDetailt.displayID = (this.cmbTUnitId.Value == null ? string.Empty : this.cmbTUnitId.Value.ToString());
                 unitInvDetailt.showDialogPermitted();
-                if (unitInvDetailt.displayID != null)
+                if (!string.IsNullOrEmpty(unitInvDetailt.displayID))
                 {
                     this.cmbTUnitId.Text = string.Empty;
                     this.setUnitComboData();

@@ -111,6 +111,7 @@ namespace Consign.Tests
                     Screens.get<Control>(bill, "txtRefNo").Text = "R-7";
                     Screens.get<Control>(bill, "txtRemarks").Text = "first lot";
                     Screens.get<UltraCombo>(bill, "cmbConsRackID").Value = "#ABRK1";
+                    Screens.call(bill, "cancel");   // does nothing on a new bill, and the lines are still typed
                     typeLine(bill, "ab-rice", 10, 500);
                     typeLine(bill, "AB-WHT", 4, 2);
                     UltraGrid grid = Screens.get<UltraGrid>(bill, "gridConsRef_F");

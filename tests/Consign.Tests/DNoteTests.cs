@@ -100,6 +100,9 @@ namespace Consign.Tests
                     Assert.Equal(sum(lines, "Qty"), Convert.ToDecimal(Screens.get<Control>(detail, "currencyTOTQTY").Text));
                     Assert.Equal(sum(lines, "TQty"), Convert.ToDecimal(Screens.get<Control>(detail, "currencyTotTQty").Text));
 
+                    typeVcno(detail, "5O2");   // a letter typed for a digit is refused as no number
+                    Screens.call(detail, "save");
+                    Assert.Contains("Enter the Bill No.", Screens.get<TextBox>(detail, "txtErrorDatas").Text);
                     typeVcno(detail, "502");
                     Screens.call(detail, "save");
                     Assert.Equal(EntryEnum.View, Screens.get<EntryEnum>(detail, "entry"));

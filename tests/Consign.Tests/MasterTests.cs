@@ -165,6 +165,12 @@ namespace Consign.Tests
                     Screens.call(Screens.child<CNCommonList>(main), "add");
                     CNItemDetail detail = Screens.child<CNItemDetail>(main);
 
+                    // ROOT is no group record: the button opens a new group, and closed unsaved it keeps ROOT
+                    setValue(detail, "cmbItParentId", "#ROOT");
+                    inDialog<CNItemGroupDetail>(null, null);
+                    Screens.call(detail, "cmbItParentId_EditorButtonClick", null, null);
+                    Assert.Equal("#ROOT", value(detail, "cmbItParentId"));
+
                     inDialog<CNItemGroupDetail>("txtItName", "SPICES");
                     Screens.call(detail, "cmbItParentId_EditorButtonClick", null, null);
                     object group = value(detail, "cmbItParentId");
@@ -223,7 +229,7 @@ namespace Consign.Tests
             return new CNItem().insert((Consign.DS.CNItemDS)ds, errorData ?? new ErrorData());
         }
 
-        // answers the next modal dialog of type T: types the text into the field, saves and closes it
+        // answers the next modal dialog of type T: types the text into the field, saves and closes it (no field: closes it)
         private static void inDialog<T>(string field, string text) where T : Form
         {
             Timer timer = new Timer();
@@ -234,8 +240,11 @@ namespace Consign.Tests
                     if (f is T && f.Visible)
                     {
                         timer.Stop();
-                        type(f, field, text);
-                        Screens.call(f, "save");
+                        if (field != null)
+                        {
+                            type(f, field, text);
+                            Screens.call(f, "save");
+                        }
                         f.Close();
                         return;
                     }

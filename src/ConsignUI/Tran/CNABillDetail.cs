@@ -345,7 +345,7 @@ namespace ConsignUI
             aBillMDr["AcheadId"] = cmbAcheadId.Value;
             aBillMDr["AcsubId"] = subAcno1.subAcnoValue;
             aBillMDr["Pfix"] = txtPfix.Text;
-            aBillMDr["Vcno"] = (string.IsNullOrEmpty(txtVcno.Text) ? 0 : int.Parse(txtVcno.Text));
+            aBillMDr["Vcno"] = (Common.Utility.isNumber(txtVcno.Text) ? int.Parse(txtVcno.Text) : 0);
             aBillMDr["Sfix"] = txtSfix.Text;
             aBillMDr["AcmastId"] = acList1.aclistValue;
             aBillMDr["SecId"] = cmbSecID.Value;
@@ -550,18 +550,21 @@ namespace ConsignUI
         {
             dataColMakeReadonly(true);
             base.authenticate();
+            dataColMakeReadonly(false);
         }
 
         protected override void unlock()
         {
             dataColMakeReadonly(true);
             base.unlock();
+            dataColMakeReadonly(false);
         }
 
         protected override void cancel()
         {
             dataColMakeReadonly(true);
             base.cancel();
+            dataColMakeReadonly(false);
         }
 
         private bool plValidate()
