@@ -31,7 +31,7 @@ namespace Consign
         }
 
         /// <summary>The lots still in the godown of the given A-Bills; idList is "id1','id2" (the quotes between ids included).</summary>
-        public DataSet getPendingABIllByConsABillMID(string idList)
+        public DataSet getPendingABillByConsABillMID(string idList)
         {
             return get(balanceSql(pending + " AND m.ConsABillMId IN ('" + idList + "')", "") + " ORDER BY m.Dt, m.TrackNo, i.ItName");
         }

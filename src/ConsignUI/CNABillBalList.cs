@@ -114,7 +114,7 @@ namespace ConsignUI
 
         private void buttonGo_Click(object sender, System.EventArgs e)
         {
-            if (plValiate())
+            if (plValidate())
             {
                 gridConsABills.Update();
                 setData();
@@ -128,7 +128,7 @@ namespace ConsignUI
             this.Close();
         }
 
-        private bool plValiate()
+        private bool plValidate()
         {
             bool blnFlag=true;
             DataRow[] dr =myParentDNoteDS.Tables["ConsABills"].Select("flag = 0");
@@ -191,7 +191,7 @@ namespace ConsignUI
                         }
                     }
                     Consign.CNABill CNA = new Consign.CNABill();
-                    DataSet ds = CNA.getPendingABIllByConsABillMID(ABillMIds);
+                    DataSet ds = CNA.getPendingABillByConsABillMID(ABillMIds);
                     TableHelper.deleteRows(myParentDNoteDS.Tables["ConsRef_F"]);
 
                     DataRow rowF;

@@ -63,7 +63,7 @@ namespace ConsignUI{
         private object[] objOldColumns = null;
         private object objConsItemId = null;
         private CNBillTypeAct cnBillTypeAct;
-        private int narationEngOrKan;
+        private int narrationEngOrKan;
         private DataSet allSectionDs;
 
         protected override void Dispose(bool disposing){

@@ -503,7 +503,7 @@ namespace ConsignUI
         private void setFontName()
         {
             String fontName = SmUtils.LangHelper.unicodelangFontName;
-            if (narationEngOrKan == 1)
+            if (narrationEngOrKan == 1)
             {
                 txtRemarks.Font = new Font(fontName, 8, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             }
@@ -511,7 +511,7 @@ namespace ConsignUI
 
         private void txtRemarks_Enter(object sender, EventArgs e)
         {
-            if (narationEngOrKan == 1)
+            if (narrationEngOrKan == 1)
             {
                 SmUtils.LangHelper.langActivateUnicode(1);
             }
@@ -519,7 +519,7 @@ namespace ConsignUI
 
         private void txtRemarks_Leave(object sender, EventArgs e)
         {
-            if (narationEngOrKan == 1)
+            if (narrationEngOrKan == 1)
             {
                 SmUtils.LangHelper.langActivateUnicode(0);
             }

@@ -49,7 +49,7 @@ namespace ConsignUI
             bindControls();
 
             ConfigMast confObj = new ConfigMast();
-            narationEngOrKan = (int)confObj.getConfigNByID("#CMKNARATION");
+            narrationEngOrKan = (int)confObj.getConfigNByID("#CMKNARATION");
 
             setFontName();
 
@@ -372,7 +372,7 @@ namespace ConsignUI
                 {
                     BusinessHelper.FillLink(cNABillDS, "ConsABillM", "ConsABillMId");
 
-                    bSaveSuccess = saveToBuisness(errorData);
+                    bSaveSuccess = saveToBusiness(errorData);
 
                     if (!bSaveSuccess)
                     {
@@ -406,7 +406,7 @@ namespace ConsignUI
                                 DialogResult errDs = errList.ShowDialog();
                                 if (errDs == DialogResult.OK)
                                 {
-                                    bSaveSuccess = saveToBuisness(errorData);
+                                    bSaveSuccess = saveToBusiness(errorData);
                                 }
                                 if (errDs == DialogResult.Ignore)
                                 {
@@ -468,7 +468,7 @@ namespace ConsignUI
             }
         }
 
-        private bool saveToBuisness(ErrorData errorData)
+        private bool saveToBusiness(ErrorData errorData)
         {
             bool result = false;
 
@@ -817,7 +817,7 @@ namespace ConsignUI
                     }
 
 
-                    fillAddresss();
+                    fillAddress();
                 }
             }
         }
@@ -826,11 +826,11 @@ namespace ConsignUI
         {
             if (entry == EntryEnum.New || entry == EntryEnum.Modify)
             {
-                fillAddresss();
+                fillAddress();
             }
         }
 
-        private void fillAddresss()
+        private void fillAddress()
         {
             if (subAcno1.searchedValue != null && subAcno1.searchedValue != string.Empty)
             {

@@ -740,7 +740,7 @@ namespace ConsignUI
         {
             base.nextSql(strDisplayID);
 
-            bool Newinstance = instance();
+            bool newInstance = instance();
             childForm.displayID = strDisplayID;
             childForm.listForm = this;
             childForm.MdiParent = this.MdiParent;
@@ -749,7 +749,7 @@ namespace ConsignUI
             childForm.entityID2 = this.entityID2;
             childForm.showPermitted();
 
-            if (!Newinstance)
+            if (!newInstance)
             {
                 childForm.showActive();
             }

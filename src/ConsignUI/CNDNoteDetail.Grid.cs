@@ -68,8 +68,8 @@ namespace ConsignUI
              {
                  if (cmbVcTypeSubId.Value != null && dateTimeDt.Value != null)
                  {
-                     BusinessRules.Allmast obj_allmas = new BusinessRules.Allmast();
-                     string Vctypeid=obj_allmas.getNOID(cmbVcTypeSubId.Value.ToString());
+                     BusinessRules.Allmast obj_allmast = new BusinessRules.Allmast();
+                     string Vctypeid=obj_allmast.getNOID(cmbVcTypeSubId.Value.ToString());
                      DateTime tmpdt = System.DateTime.Parse(dateTimeDt.Value.ToString());
                      BusinessRules.Nomast obj_nomast = new BusinessRules.Nomast();
                      try
@@ -328,8 +328,8 @@ namespace ConsignUI
                         int nodays=Utility.dayDifference(System.DateTime.Parse(gridRow.Cells["ABillDt"].Value.ToString()),
                                                            System.DateTime.Parse(dateTimeDt.Value.ToString())) + 1;
                         gridRow.Cells["RentDays"].Value =nodays ;
-                        ConsignUIHelper objCosignUIHlpr = new ConsignUIHelper();
-                        gridRow.Cells["RentAmt"].Value =objCosignUIHlpr.getGodownRentAmt(gridCell.Value == DBNull.Value ? 0 : decimal.Parse(gridCell.Value.ToString()) , nodays,
+                        ConsignUIHelper consignuiHelper = new ConsignUIHelper();
+                        gridRow.Cells["RentAmt"].Value =consignuiHelper.getGodownRentAmt(gridCell.Value == DBNull.Value ? 0 : decimal.Parse(gridCell.Value.ToString()) , nodays,
                                                                   rentMinDays,  rentPerBag);
                         
                     }
@@ -472,7 +472,7 @@ namespace ConsignUI
         void setFontName()
         {
             String Langfontname = LangHelper.unicodelangFontName;
-            if (narationEngOrKan == 1)
+            if (narrationEngOrKan == 1)
             {
                 txtRemarks.Font = new System.Drawing.Font(
                 Langfontname, 8.0F, System.Drawing.FontStyle.Regular,
@@ -482,7 +482,7 @@ namespace ConsignUI
 
         void txtRemarks_Enter(object sender, EventArgs e)
         {
-            if (narationEngOrKan == 1)
+            if (narrationEngOrKan == 1)
             {
                 LangHelper.langActivateUnicode(1);
             }
@@ -490,7 +490,7 @@ namespace ConsignUI
 
         void txtRemarks_Leave(object sender, EventArgs e)
         {
-            if (narationEngOrKan == 1)
+            if (narrationEngOrKan == 1)
             {
                 LangHelper.langActivateUnicode(0);
             }

@@ -50,7 +50,7 @@ namespace ConsignUI
             buildCombo();
             bindControls();
             BusinessRules.ConfigMast cfm = new BusinessRules.ConfigMast();
-            narationEngOrKan = (int)cfm.getConfigNByID("#CMKNARATION");
+            narrationEngOrKan = (int)cfm.getConfigNByID("#CMKNARATION");
             rentMinDays = (int)cfm.getConfigNByID("#CM558");
             rentPerBag = (decimal)(double)cfm.getConfigNByID("#CM557");
             setFontName();
@@ -315,7 +315,7 @@ namespace ConsignUI
                 try
                 {
                     BusinessRules.BusinessHelper.FillLink(cNDNoteDS, "ConsABillM", "ConsABillMId");
-                    postOk = saveToBuisness(errorData);
+                    postOk = saveToBusiness(errorData);
                     if (!postOk)
                     {
                         dataColMakeReadonly(false);
@@ -341,7 +341,7 @@ namespace ConsignUI
                                 ErrorList errorList = new ErrorList(errorData, cNDNoteDS);
                                 DialogResult res = errorList.ShowDialog();
                                 if (res == DialogResult.OK)
-                                    postOk = saveToBuisness(errorData);
+                                    postOk = saveToBusiness(errorData);
                                 if (res == DialogResult.Ignore)
                                 {
                                     Consign.CNDNote caObj = new Consign.CNDNote();
@@ -392,7 +392,7 @@ namespace ConsignUI
             if (!postOk)
                 setUltraGrid();
         }
-        private bool saveToBuisness(ErrorData errorData)
+        private bool saveToBusiness(ErrorData errorData)
         {
             bool isOk = false;
             dataColMakeReadonly(true);
@@ -656,7 +656,7 @@ namespace ConsignUI
                         }
                     }
 
-                    fillAddresss();
+                    fillAddress();
                 }
             }
         }
@@ -664,10 +664,10 @@ namespace ConsignUI
         private void subAcno1_TextChanged(object sender, EventArgs e)
         {
             if (entry == EntryEnum.New || entry == EntryEnum.Modify)
-                fillAddresss();
+                fillAddress();
         }
 
-        private void fillAddresss()
+        private void fillAddress()
         {
             if (subAcno1.searchedValue != null && subAcno1.searchedValue != string.Empty)
             {

@@ -1066,17 +1066,17 @@ namespace ConsignUI
         {
             if (this.entry == EntryEnum.Add || this.entry == EntryEnum.Modify)
             {
-                InventoryUI.UnitInvDetail unitInvDetailt = new InventoryUI.UnitInvDetail();
-                unitInvDetailt.entityID = "#UNIT";
+                InventoryUI.UnitInvDetail unitInvDetail = new InventoryUI.UnitInvDetail();
+                unitInvDetail.entityID = "#UNIT";
                 BusinessRules.MenuMast app = new BusinessRules.MenuMast();
-                unitInvDetailt.mid = app.getMenuItemIdByFormID("InventoryUI.UnitInvDetail");
-                unitInvDetailt.displayID = (this.cmbUnitId.Value == null ? string.Empty : this.cmbUnitId.Value.ToString());
-                unitInvDetailt.showDialogPermitted();
-                if (!string.IsNullOrEmpty(unitInvDetailt.displayID))
+                unitInvDetail.mid = app.getMenuItemIdByFormID("InventoryUI.UnitInvDetail");
+                unitInvDetail.displayID = (this.cmbUnitId.Value == null ? string.Empty : this.cmbUnitId.Value.ToString());
+                unitInvDetail.showDialogPermitted();
+                if (!string.IsNullOrEmpty(unitInvDetail.displayID))
                 {
                     this.cmbUnitId.Text = string.Empty;
                     this.setUnitComboData();
-                    this.cmbUnitId.Value = unitInvDetailt.displayID;
+                    this.cmbUnitId.Value = unitInvDetail.displayID;
                 }
             }
         }
@@ -1095,17 +1095,17 @@ namespace ConsignUI
         {
             if (this.entry == EntryEnum.Add || this.entry == EntryEnum.Modify)
             {
-                InventoryUI.UnitInvDetail unitInvDetailt = new InventoryUI.UnitInvDetail();
-                unitInvDetailt.entityID = "#UNIT";
+                InventoryUI.UnitInvDetail unitInvDetail = new InventoryUI.UnitInvDetail();
+                unitInvDetail.entityID = "#UNIT";
                 BusinessRules.MenuMast app = new BusinessRules.MenuMast();
-                unitInvDetailt.mid = app.getMenuItemIdByFormID("InventoryUI.UnitInvDetail");
-                unitInvDetailt.displayID = (this.cmbTUnitId.Value == null ? string.Empty : this.cmbTUnitId.Value.ToString());
-                unitInvDetailt.showDialogPermitted();
-                if (!string.IsNullOrEmpty(unitInvDetailt.displayID))
+                unitInvDetail.mid = app.getMenuItemIdByFormID("InventoryUI.UnitInvDetail");
+                unitInvDetail.displayID = (this.cmbTUnitId.Value == null ? string.Empty : this.cmbTUnitId.Value.ToString());
+                unitInvDetail.showDialogPermitted();
+                if (!string.IsNullOrEmpty(unitInvDetail.displayID))
                 {
                     this.cmbTUnitId.Text = string.Empty;
                     this.setUnitComboData();
-                    this.cmbTUnitId.Value = unitInvDetailt.displayID;
+                    this.cmbTUnitId.Value = unitInvDetail.displayID;
                 }
             }
         }

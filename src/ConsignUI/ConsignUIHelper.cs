@@ -102,7 +102,7 @@ namespace ConsignUI
             }
         }
 
-        public void getConsItToolTipText(UltraGridCell myCell, ref string toolTipText, ref bool isVisble)
+        public void getConsItToolTipText(UltraGridCell myCell, ref string toolTipText, ref bool isVisible)
         {
             if (myCell != null)
             {
@@ -131,7 +131,7 @@ namespace ConsignUI
                     }
 
                     toolTipText = text;
-                    isVisble = true;
+                    isVisible = true;
                 }
             }
         }

@@ -315,7 +315,7 @@ namespace Consign.Tests
         /// <summary>what is left in the godown of the A-Bill's item line</summary>
         private static decimal balance(string consABillMId, string consItemId)
         {
-            DataSet ds = new CNABill().getPendingABIllByConsABillMID(consABillMId);
+            DataSet ds = new CNABill().getPendingABillByConsABillMID(consABillMId);
             DataRow[] rows = ds.Tables[0].Select("ConsItemId = '" + consItemId + "'");
             return rows.Length == 0 ? 0 : (decimal)rows[0]["BalQty"];
         }
