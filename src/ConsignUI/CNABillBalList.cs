@@ -200,7 +200,7 @@ namespace ConsignUI
                     DateTime currentDT = DateTime.Parse(strTranDt);
                     int dayDiff;
                     BusinessRules.ConfigMast CM = new BusinessRules.ConfigMast();
-                    int intConfigVal = (int)CM.getConfigNByID("#CM558");
+                    int rentMinDays = (int)CM.getConfigNByID("#CM558");
                     decimal decRentRate = (decimal)CM.getConfigNByID("#CM557");
                     foreach (DataRow row in ds.Tables[0].Rows)
                     {
@@ -224,7 +224,7 @@ namespace ConsignUI
                         rowF["ABillDt"] = row["Dt"];
                         dayDiff = Utility.dayDifference(DateTime.Parse(row["Dt"].ToString()), currentDT) + 1;
                         rowF["RentDays"] = dayDiff;
-                        rowF["RentAmt"] =  objCUH.getGodownRentAmt(decimal.Parse(row["BalQty"].ToString()), dayDiff, intConfigVal, decRentRate);
+                        rowF["RentAmt"] =  objCUH.getGodownRentAmt(decimal.Parse(row["BalQty"].ToString()), dayDiff, rentMinDays, decRentRate);
                         myParentDNoteDS.Tables["ConsRef_F"].Rows.Add(rowF);
                     }
 

@@ -415,8 +415,8 @@ namespace ConsignUI
             if (this.displayID != null)
             {
                 dataColMakeReadonly(false);
-                Consign.CNABill byr = new CNABill();
-                DataSet dsCnItem = byr.getCnItemListByConsABillMId(this.displayID);
+                Consign.CNABill cnABill = new CNABill();
+                DataSet dsCnItem = cnABill.getCnItemListByConsABillMId(this.displayID);
                 consItGNo1.fillCombo(dsCnItem);
                 foreach (DataRow dr in cNABillDS.Tables["ConsRef_F"].Rows)
                 {

@@ -403,12 +403,12 @@ namespace ConsignUI
                             if (bShowFormErrDialog)
                             {
                                 ErrorList errList = new ErrorList(errorData, cNABillDS);
-                                DialogResult errDs = errList.ShowDialog();
-                                if (errDs == DialogResult.OK)
+                                DialogResult res = errList.ShowDialog();
+                                if (res == DialogResult.OK)
                                 {
                                     bSaveSuccess = saveToBusiness(errorData);
                                 }
-                                if (errDs == DialogResult.Ignore)
+                                if (res == DialogResult.Ignore)
                                 {
                                     Consign.CNABill cnABill = new Consign.CNABill();
                                     cnABill.postAnyWay(cNABillDS, entry);
@@ -648,9 +648,9 @@ namespace ConsignUI
             return true;
         }
 
-        private void dataColMakeReadonly(bool bTrueOrFalse)
+        private void dataColMakeReadonly(bool isReadOnly)
         {
-            cNABillDS.Tables["ConsRef_F"].Columns["ItName"].ReadOnly = bTrueOrFalse;
+            cNABillDS.Tables["ConsRef_F"].Columns["ItName"].ReadOnly = isReadOnly;
         }
 
         private void setData()
@@ -690,10 +690,10 @@ namespace ConsignUI
 
         private void acList1_Validated(object sender, EventArgs e)
         {
-            validateGrnAcmastId();
+            validateAcmastId();
         }
 
-        private void validateGrnAcmastId()
+        private void validateAcmastId()
         {
             if (acList1.aclistValue == null || acList1.aclistValue == DBNull.Value || acList1.aclistValue.ToString() == string.Empty)
             {
@@ -793,22 +793,22 @@ namespace ConsignUI
                 {
                     if (subAcno1.searchedValue.Equals(subAcno1.oldSearchedValue) == false)
                     {
-                        bool bChqCanIssuedArSr = true;
+                        bool isOk = true;
 
                         BusinessRules.SubAccount subAcObj = new BusinessRules.SubAccount();
 
                         if (subAcObj.isClosed(subAcno1.searchedValue) == 1 && subAcno1.allowClosedAc == 0)
                         {
                             WinUIHelper.msgbox("This A/c. has closed,Transaction restricted");
-                            bChqCanIssuedArSr = false;
+                            isOk = false;
                         }
                         else if (subAcObj.isDisabled(subAcno1.searchedValue) == 1)
                         {
                             WinUIHelper.msgbox("This is InActive Account,Transaction restricted");
-                            bChqCanIssuedArSr = false;
+                            isOk = false;
                         }
 
-                        if (bChqCanIssuedArSr == false)
+                        if (isOk == false)
                         {
                             subAcno1.Controls[0].Text = string.Empty;
                             subAcno1.searchedValue = string.Empty;

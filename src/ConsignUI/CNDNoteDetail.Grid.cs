@@ -69,12 +69,12 @@ namespace ConsignUI
                  if (cmbVcTypeSubId.Value != null && dateTimeDt.Value != null)
                  {
                      BusinessRules.Allmast obj_allmast = new BusinessRules.Allmast();
-                     string Vctypeid=obj_allmast.getNOID(cmbVcTypeSubId.Value.ToString());
+                     string noId=obj_allmast.getNOID(cmbVcTypeSubId.Value.ToString());
                      DateTime tmpdt = System.DateTime.Parse(dateTimeDt.Value.ToString());
                      BusinessRules.Nomast obj_nomast = new BusinessRules.Nomast();
                      try
                      {
-                         Common.Model.Number objNumModel = obj_nomast.getNoConfig(Vctypeid,tmpdt);
+                         Common.Model.Number objNumModel = obj_nomast.getNoConfig(noId,tmpdt);
                          if (objNumModel.noEntryType == 1)
                          {
                              txtVcno.Enabled = true;
@@ -416,14 +416,14 @@ namespace ConsignUI
             {
                 dataColMakeReadonly(false);
                 Consign.CNDNote dnoteobj = new Consign.CNDNote();
-                DataSet refgdownds = dnoteobj.getCnItemListByConsABillMId(displayID);
-                consItGNo1.fillCombo(refgdownds);
+                DataSet dsCnItem = dnoteobj.getCnItemListByConsABillMId(displayID);
+                consItGNo1.fillCombo(dsCnItem);
                 foreach (DataRow row in cNDNoteDS.Tables["ConsRef_F"].Rows)
                 {
-                    DataRow[] goditrow = refgdownds.Tables[0].Select("ConsRef_FId ='"+row["ConsRef_FID"].ToString().Replace("'", "''")+"'");
-                    if (goditrow.Length > 0)
+                    DataRow[] drCnItem = dsCnItem.Tables[0].Select("ConsRef_FId ='"+row["ConsRef_FID"].ToString().Replace("'", "''")+"'");
+                    if (drCnItem.Length > 0)
                     {
-                        foreach (DataRow itrow in goditrow)
+                        foreach (DataRow itrow in drCnItem)
                         {
                             row["ItName"] = itrow["ItName"];
                         }

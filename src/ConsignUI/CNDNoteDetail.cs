@@ -301,9 +301,9 @@ namespace ConsignUI
             dr["SecId"] = cmbSecID.Value;
             dr["RefNo"] = txtRefNo.Text;
             dr["Mid"] = mid;
-            DataRow dr1 = cNDNoteDS.Tables["ConsABillAdd"].Rows[0];
-            dr1["Name"] = this.txtName.Text;
-            dr1["Remark"] = this.txtRemarks.Text;
+            DataRow drAdd = cNDNoteDS.Tables["ConsABillAdd"].Rows[0];
+            drAdd["Name"] = this.txtName.Text;
+            drAdd["Remark"] = this.txtRemarks.Text;
             BindingContext[cNDNoteDS].EndCurrentEdit();
             gridConsRef_F.DataSource = null;
             bool postOk = false;
@@ -344,8 +344,8 @@ namespace ConsignUI
                                     postOk = saveToBusiness(errorData);
                                 if (res == DialogResult.Ignore)
                                 {
-                                    Consign.CNDNote caObj = new Consign.CNDNote();
-                                    caObj.postAnyWay(cNDNoteDS, entry);
+                                    Consign.CNDNote cNDNote = new Consign.CNDNote();
+                                    cNDNote.postAnyWay(cNDNoteDS, entry);
                                     WinUIHelper.msgbox("Record has transferred for Approval");
                                     add();
                                     return;
@@ -411,8 +411,8 @@ namespace ConsignUI
             }
             else if (saveMode == SaveModeEnum.SaveInTempOnly)
             {
-                BusinessRules.BusinessHelper clsid = new BusinessRules.BusinessHelper();
-                isOk = clsid.postEntryMode(cNDNoteDS, baseTempFactTblName, entry);
+                BusinessRules.BusinessHelper bHelper = new BusinessRules.BusinessHelper();
+                isOk = bHelper.postEntryMode(cNDNoteDS, baseTempFactTblName, entry);
             }
             return isOk;
         }
@@ -520,17 +520,17 @@ namespace ConsignUI
                     return false;
                 }
             }
-            System.Data.DataRow[] dailyMaxRow = cNDNoteDS.Tables["ConsRef_F"].Select("( (Qty IS NULL OR Qty = 0) AND (TQty IS NULL OR TQty =0) ) OR (ConsItemId IS NULL OR ConsItemId ='')");
-            if (dailyMaxRow.Length > 0)
+            System.Data.DataRow[] blankRows = cNDNoteDS.Tables["ConsRef_F"].Select("( (Qty IS NULL OR Qty = 0) AND (TQty IS NULL OR TQty =0) ) OR (ConsItemId IS NULL OR ConsItemId ='')");
+            if (blankRows.Length > 0)
             {
-                TableHelper.deleteRows(dailyMaxRow);
+                TableHelper.deleteRows(blankRows);
             }
             return true;
         }
-        private void dataColMakeReadonly(bool bTrueOrFalse)
+        private void dataColMakeReadonly(bool isReadOnly)
         {
-            cNDNoteDS.Tables["ConsRef_F"].Columns["ItName"].ReadOnly = bTrueOrFalse;
-            cNDNoteDS.Tables["ConsABills"].Columns["ABillDt"].ReadOnly = bTrueOrFalse;
+            cNDNoteDS.Tables["ConsRef_F"].Columns["ItName"].ReadOnly = isReadOnly;
+            cNDNoteDS.Tables["ConsABills"].Columns["ABillDt"].ReadOnly = isReadOnly;
         }
 
         private void setData()
@@ -548,10 +548,10 @@ namespace ConsignUI
 
         private void acList1_Validated(object sender, EventArgs e)
         {
-            validateGrnAcmastId();
+            validateAcmastId();
         }
 
-        private void validateGrnAcmastId()
+        private void validateAcmastId()
         {
             if ((acList1.aclistValue == null) || (acList1.aclistValue == System.DBNull.Value) || (acList1.aclistValue).ToString() == string.Empty)
             {

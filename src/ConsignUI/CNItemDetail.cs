@@ -699,8 +699,8 @@ namespace ConsignUI
         }
         private void loadlistFromchild(Form mainForm, BaseForm childform)
         {
-            CNCommonList objChild = loadFindList(mainForm, childform.mid, childform.entityID);
-            objChild.childForm = childform;
+            CNCommonList objTranList = loadFindList(mainForm, childform.mid, childform.entityID);
+            objTranList.childForm = childform;
         }
         /// <summary>
         /// Indicates active Panel

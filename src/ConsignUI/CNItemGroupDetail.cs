@@ -30,8 +30,8 @@ namespace ConsignUI
             if (!string.IsNullOrEmpty(displayID))
             {
                 CNItemGroup entCNItemGroupProperty = new CNItemGroup();
-                DataSet dsCNMenuUserProperty = entCNItemGroupProperty.getEntityProperty(displayID);
-                this.mid = dsCNMenuUserProperty.Tables[0].Rows[0]["mid"].ToString();
+                DataSet dsCNItemGroupProperty = entCNItemGroupProperty.getEntityProperty(displayID);
+                this.mid = dsCNItemGroupProperty.Tables[0].Rows[0]["mid"].ToString();
             }
 
             this.baseTempDS = this.cNItemDS;
@@ -255,8 +255,8 @@ namespace ConsignUI
 
                                 if (result == DialogResult.Ignore)
                                 {
-                                    CNItemGroup item = new CNItemGroup();
-                                    item.postAnyWay(this.cNItemDS, entry);
+                                    CNItemGroup itemGroup = new CNItemGroup();
+                                    itemGroup.postAnyWay(this.cNItemDS, entry);
                                     WinUIHelper.msgbox("Record has transferred for Approval");
                                     add();
                                     return;
@@ -384,8 +384,8 @@ namespace ConsignUI
         private void setFontName()
         {
 
-            String n = SmUtils.LangHelper.langFontName;
-            txtItNameK.Font = new Font(n, 14, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            String fontName = SmUtils.LangHelper.langFontName;
+            txtItNameK.Font = new Font(fontName, 14, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         }
 
         private void txtItNameK_Enter(object sender, EventArgs e)

@@ -580,12 +580,12 @@ namespace ConsignUI
             {
                 gridFindList.DisplayLayout.Override.RowSelectorHeaderStyle = RowSelectorHeaderStyle.SeparateElement;
             }
-            this.acList1.Controls[0].TextChanged += new System.EventHandler(this.aclist1CNTranCommonList_TextChanged);
+            this.acList1.Controls[0].TextChanged += new System.EventHandler(this.acList1_TextChanged);
             buildCombo();
             setControls();
         }
 
-        private void aclist1CNTranCommonList_TextChanged(object sender, System.EventArgs e)
+        private void acList1_TextChanged(object sender, System.EventArgs e)
         {
                 subAcno1.subAcnoValue = null;
         }

@@ -17,23 +17,23 @@ namespace ConsignUI
     {
         public void initializeNewABillColumns(CNABillDS cNABillDS)
         {
-            DataColumn booCol = new DataColumn();
-            booCol.DataType = System.Type.GetType("System.String");
-            booCol.ColumnName = "ItName";
-            cNABillDS.Tables["ConsRef_F"].Columns.Add(booCol);
+            DataColumn itNameCol = new DataColumn();
+            itNameCol.DataType = System.Type.GetType("System.String");
+            itNameCol.ColumnName = "ItName";
+            cNABillDS.Tables["ConsRef_F"].Columns.Add(itNameCol);
         }
 
         public void initializeNewDNoteColumns(CNDNoteDS cNDNoteDS)
         {
-            DataColumn booCol = new DataColumn();
-            booCol.DataType = System.Type.GetType("System.String");
-            booCol.ColumnName = "ItName";
-            cNDNoteDS.Tables["ConsRef_F"].Columns.Add(booCol);
+            DataColumn itNameCol = new DataColumn();
+            itNameCol.DataType = System.Type.GetType("System.String");
+            itNameCol.ColumnName = "ItName";
+            cNDNoteDS.Tables["ConsRef_F"].Columns.Add(itNameCol);
 
-            DataColumn booCol2 = new DataColumn();
-            booCol2.DataType = System.Type.GetType("System.DateTime");
-            booCol2.ColumnName = "ABillDt";
-            cNDNoteDS.Tables["ConsABills"].Columns.Add(booCol2);
+            DataColumn aBillDtCol = new DataColumn();
+            aBillDtCol.DataType = System.Type.GetType("System.DateTime");
+            aBillDtCol.ColumnName = "ABillDt";
+            cNDNoteDS.Tables["ConsABills"].Columns.Add(aBillDtCol);
         }
 
         public void setConsignDetailGridStyle(UltraGrid myUltraGrid)
