@@ -503,7 +503,7 @@ namespace ConsignUI
         private void setFontName()
         {
             String fontName = SmUtils.LangHelper.unicodelangFontName;
-            if (narrationEngOrKan == 1)
+            if (narrationEngOrKan == (int)EnumSetLanguages.Kannada)
             {
                 txtRemarks.Font = new Font(fontName, 8, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             }
@@ -511,17 +511,17 @@ namespace ConsignUI
 
         private void txtRemarks_Enter(object sender, EventArgs e)
         {
-            if (narrationEngOrKan == 1)
+            if (narrationEngOrKan == (int)EnumSetLanguages.Kannada)
             {
-                SmUtils.LangHelper.langActivateUnicode(1);
+                SmUtils.LangHelper.langActivateUnicode((int)EnumSetLanguages.Kannada);
             }
         }
 
         private void txtRemarks_Leave(object sender, EventArgs e)
         {
-            if (narrationEngOrKan == 1)
+            if (narrationEngOrKan == (int)EnumSetLanguages.Kannada)
             {
-                SmUtils.LangHelper.langActivateUnicode(0);
+                SmUtils.LangHelper.langActivateUnicode((int)EnumSetLanguages.English);
             }
         }
 

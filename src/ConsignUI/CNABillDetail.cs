@@ -385,16 +385,16 @@ namespace ConsignUI
 
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {
-                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) == 1)
+                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) == (int)ResponseType.ValidationError)
                                 {
-                                    txtErrorDatas.Text = txtErrorDatas.Text.ToString()
+                                    txtErrorDatas.Text = txtErrorDatas.Text
                                         + i + ". " + errorData.Tables[0].Rows[i]["ErrorMsg"].ToString() + "\r\n";
                                 }
                             }
 
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {
-                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) != 2)
+                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) != (int)ResponseType.Override)
                                 {
                                     bShowFormErrDialog = false;
                                     break;

@@ -675,7 +675,7 @@ namespace ConsignUI
                     break;
                 case "#CNBILLTYPE":
                     condiString = getLocCondiString("Allmast", condiString);
-                    condiString = condiString + " AND Allmast.AllParentid ='" + Convert.ToString(this.entityID1).Replace("'", "''") + "'";
+                    condiString = condiString + " AND Allmast.AllParentid ='" + this.entityID1.Replace("'", "''") + "'";
                     Consign.CNBillSet bill = new Consign.CNBillSet();
                     ds = bill.getCNBillTypeList(condiString);
                     break;

@@ -29,7 +29,7 @@ namespace ConsignUI
         private object[] objOldColumns = null;
 		private object objConsItemId = null;
 		private Consign.Model.CNBillTypeAct cnBillTypeAct = new Consign.Model.CNBillTypeAct();
-		private int narrationEngOrKan = 1; //1-English
+		private int narrationEngOrKan = 1; //1-Kannada
 
 		int rentMinDays = 0;
 		decimal rentPerBag = 0;

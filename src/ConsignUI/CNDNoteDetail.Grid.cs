@@ -75,7 +75,7 @@ namespace ConsignUI
                      try
                      {
                          Common.Model.Number objNumModel = obj_nomast.getNoConfig(noId,tmpdt);
-                         if (objNumModel.noEntryType == 1)
+                         if (objNumModel.noEntryType == (int)BusinessRules.Nomast.NoEntryTypeEnum.MANUAL)
                          {
                              txtVcno.Enabled = true;
                              txtSfix.Enabled = objNumModel.enableSfix == 1;
@@ -472,7 +472,7 @@ namespace ConsignUI
         void setFontName()
         {
             String Langfontname = LangHelper.unicodelangFontName;
-            if (narrationEngOrKan == 1)
+            if (narrationEngOrKan == (int)EnumSetLanguages.Kannada)
             {
                 txtRemarks.Font = new System.Drawing.Font(
                 Langfontname, 8.0F, System.Drawing.FontStyle.Regular,
@@ -482,17 +482,17 @@ namespace ConsignUI
 
         void txtRemarks_Enter(object sender, EventArgs e)
         {
-            if (narrationEngOrKan == 1)
+            if (narrationEngOrKan == (int)EnumSetLanguages.Kannada)
             {
-                LangHelper.langActivateUnicode(1);
+                LangHelper.langActivateUnicode((int)EnumSetLanguages.Kannada);
             }
         }
 
         void txtRemarks_Leave(object sender, EventArgs e)
         {
-            if (narrationEngOrKan == 1)
+            if (narrationEngOrKan == (int)EnumSetLanguages.Kannada)
             {
-                LangHelper.langActivateUnicode(0);
+                LangHelper.langActivateUnicode((int)EnumSetLanguages.English);
             }
         }
         void detailFormToolBar_ToolClick(object sender, ToolClickEventArgs e)

@@ -52,7 +52,7 @@ namespace ConsignUI
             BusinessRules.ConfigMast cfm = new BusinessRules.ConfigMast();
             narrationEngOrKan = (int)cfm.getConfigNByID("#CMKNARATION");
             rentMinDays = (int)cfm.getConfigNByID("#CM558");
-            rentPerBag = (decimal)(double)cfm.getConfigNByID("#CM557");
+            rentPerBag = (decimal)cfm.getConfigNByID("#CM557");
             setFontName();
             acList1.Controls[0].Validated += new EventHandler(acList1_Validated);
             acList1.Controls[0].TextChanged += new EventHandler(acList1_TextChanged);
@@ -326,7 +326,7 @@ namespace ConsignUI
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {
                                 if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) == (int)ResponseType.ValidationError)
-                                    txtErrorDatas.Text = txtErrorDatas.Text.ToString() + i + ". " + errorData.Tables[0].Rows[i]["ErrorMsg"] + "\r\n";
+                                    txtErrorDatas.Text = txtErrorDatas.Text + i + ". " + errorData.Tables[0].Rows[i]["ErrorMsg"] + "\r\n";
                             }
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {

@@ -856,7 +856,7 @@ namespace ConsignUI
                             {
                                 if (Int32.Parse(errorData.Tables[0].Rows[j]["Responsetype"].ToString()) == (Int32)ResponseType.Information)
                                 {
-                                    this.txtErrorDatas.Text = txtErrorDatas.Text.ToString() + j.ToString() + ". " + errorData.Tables[0].Rows[j]["ErrorMsg"].ToString() + "\r\n";
+                                    this.txtErrorDatas.Text = txtErrorDatas.Text + j.ToString() + ". " + errorData.Tables[0].Rows[j]["ErrorMsg"].ToString() + "\r\n";
                                 }
 
                             }

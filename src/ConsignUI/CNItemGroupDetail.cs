@@ -231,14 +231,14 @@ namespace ConsignUI
                             this.txtErrorDatas.Visible = true;
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {
-                                if (int.Parse(errorData.Tables[0].Rows[i][errorData.ErrorData.ResponsetypeColumn.Caption].ToString()) == 1)
+                                if (int.Parse(errorData.Tables[0].Rows[i][errorData.ErrorData.ResponsetypeColumn.Caption].ToString()) == (int)ResponseType.ValidationError)
                                     //if  error
-                                    this.txtErrorDatas.Text = this.txtErrorDatas.Text.ToString() + i + ". " + errorData.Tables[0].Rows[i][errorData.ErrorData.ErrorMsgColumn.Caption] + "\r\n";
+                                    this.txtErrorDatas.Text = this.txtErrorDatas.Text + i + ". " + errorData.Tables[0].Rows[i][errorData.ErrorData.ErrorMsgColumn.Caption] + "\r\n";
                             }
 
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {
-                                if (int.Parse(errorData.Tables[0].Rows[i][errorData.ErrorData.ResponsetypeColumn.Caption].ToString()) != 2)
+                                if (int.Parse(errorData.Tables[0].Rows[i][errorData.ErrorData.ResponsetypeColumn.Caption].ToString()) != (int)ResponseType.Override)
                                 {
                                     continueSave = false;
                                     break;
@@ -390,12 +390,12 @@ namespace ConsignUI
 
         private void txtItNameK_Enter(object sender, EventArgs e)
         {
-            SmUtils.LangHelper.langActivate(1);
+            SmUtils.LangHelper.langActivate((int)EnumSetLanguages.Kannada);
         }
 
         private void txtItNameK_Leave(object sender, EventArgs e)
         {
-            SmUtils.LangHelper.langActivate(0);
+            SmUtils.LangHelper.langActivate((int)EnumSetLanguages.English);
         }
 
     }

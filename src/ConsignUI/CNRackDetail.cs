@@ -434,8 +434,7 @@ namespace ConsignUI
 
         protected override bool delete()
         {
-            bool blRetVal = false;
-            return blRetVal;
+            return false;
         }
 
         protected override void print()
@@ -490,16 +489,16 @@ namespace ConsignUI
                             this.txtErrorDatas.Visible = true;
                             for (int i = 0; i < errorData.Tables[0].Rows.Count; i++)
                             {
-                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) == 1)
+                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) == (int)ResponseType.ValidationError)
                                 {
-                                    this.txtErrorDatas.Text = this.txtErrorDatas.Text.ToString()
+                                    this.txtErrorDatas.Text = this.txtErrorDatas.Text
                                                             + i.ToString() + ". " + errorData.Tables[0].Rows[i]["ErrorMsg"].ToString()
                                                             + "\r\n";
                                 }
                             }
                             for (int i = 0; i < errorData.Tables[0].Rows.Count;i++ )
                             {
-                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) != 2)
+                                if (int.Parse(errorData.Tables[0].Rows[i]["Responsetype"].ToString()) != (int)ResponseType.Override)
                                 {
                                     forceUpd = false;
                                     break;

@@ -140,9 +140,7 @@ namespace ConsignUI
         {
             diffdays = diffdays < minDays ? minDays : diffdays;
 
-            decimal rentAmt = (balQty) * (rentPerBag) * diffdays;
-
-            return rentAmt;
+            return (balQty) * (rentPerBag) * diffdays;
         }
     }
 }
